@@ -207,3 +207,18 @@ public class DMSInformationType {
         }
     }
 }
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public enum OBIRFileLocationTypeLocationType {
+    
+    /// <remarks/>
+    FileSystem,
+    
+    /// <remarks/>
+    DMS,
+    
+    /// <remarks/>
+    DMSFolder,
+}

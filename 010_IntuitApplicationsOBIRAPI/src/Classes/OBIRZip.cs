@@ -112,7 +112,7 @@ namespace Intuit.Applications.OBIR.API.Classes
                     {
                         // One MemoryStream cannot exceed int.MaxValue (2147483647) bytes, so a
                         // larger entry raises OverflowException.
-                        if (s.Length > int.MaxValue)
+                        if (ze.Size > int.MaxValue)
                         {
                             throw new OverflowException("Unable to unzip document: Size is greater than " + int.MaxValue.ToString());
                         }
