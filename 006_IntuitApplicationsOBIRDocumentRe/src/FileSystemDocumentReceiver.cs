@@ -97,7 +97,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.FileSystem
                         IDocumentCollection docCollection = OBIRZip.Instance.ExtractDocuments(document);
                         foreach (IDocument document2 in docCollection)
                         {
-                            String fileAndFolder = string.Format(FileSystemDocumentReceiverConst.cDestinationMask, destinationFolder, document2.FileName);
+                            String fileAndFolder = Path.Combine(destinationFolder, document2.FileName);
                             // Entries from a zip carry their own names, which may hold relative
                             // parts, so each full path is checked against the destination before
                             // writing.
@@ -120,7 +120,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.FileSystem
                     {
                         // Non-zip names were reduced to their last part above, so they cannot
                         // leave the destination folder.
-                        String fileAndFolder = string.Format(FileSystemDocumentReceiverConst.cDestinationMask, destinationFolder, filename);
+                        String fileAndFolder = Path.Combine(destinationFolder, filename);
                         IDocument resultDoc = ExecuteSaveStream(fileAndFolder, document);
                         if (resultDoc == null)
                         {

@@ -85,7 +85,7 @@ namespace Intuit.Applications.OBIR.API.Classes
         }
         protected override Stream ExecuteGetDocumentStream()
         {
-            string filePath = string.Format(@"{0}\{1}", Path.GetDirectoryName(_FolderAndFileName), _FileName);
+            string filePath = Path.Combine(Path.GetDirectoryName(_FolderAndFileName), _FileName);
             // A missing file throws, but the open failures caught below return null, so callers
             // must handle both. The caller owns the returned stream and must dispose it.
             if (!File.Exists(filePath))
