@@ -225,7 +225,7 @@ namespace Intuit.Applications.OBIR.DMS.Shared
 		/// <returns>type of the provider.</returns>
 		protected override DocumentProviderType ExecuteGetDocumentProviderType()
 		{
-			return DocumentProviderType.Long;
+			return DocumentProviderType.DMS;
 		}
 
 		/// <summary>

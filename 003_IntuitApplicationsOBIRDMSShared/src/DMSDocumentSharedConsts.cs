@@ -31,7 +31,8 @@ namespace Intuit.Applications.OBIR.DMS.Shared
 		/// same literal, so both must change together.
 		/// </summary>
 		public const string cDMSPathPrefix = @"DMS:\";
-		public const string cDMSDocumentReciverPluginName = "DMSDocumentReceiver";
+		public const string cDMSDocumentReceivername = "DMSDocumentReceiver";
+		public const string cDMSDocumentReceiverVersion = "2.2.0";
 		public const string cDMSDocumentProviderPluginName = "DMSDocumentProvider";
 		public const string cApplicationName = "Document Management System";
 		public const string cProductID = "DMS";

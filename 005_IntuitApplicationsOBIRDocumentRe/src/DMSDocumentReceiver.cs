@@ -147,7 +147,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.DMS
 				catch (Exception ex)
 				{
 					if (System.IO.Directory.Exists(_ForceErrorDownload))
-						return ExecuteSaveErrorStream(string.Format(@"{0}\{1}", _ForceErrorDownload, Path.GetFileName(documentToSave.FileName)), documentToSave);
+						return ExecuteSaveErrorStream(Path.Combine(_ForceErrorDownload, Path.GetFileName(documentToSave.FileName)), documentToSave);
 					else
 					{
 						OBIRDocumentReceiverException is_oex = new OBIRDocumentReceiverException(OBIRExceptionType.ApplicationConfigException, DMSDocumentSharedConsts.cDMSDocumentReceivername, DMSDocumentSharedConsts.cDMSDocumentReceiverVersion, ex);
@@ -430,7 +430,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.DMS
 							// Entries are written flat into the error folder by file name only.
 							// Same-named entries from different archive paths overwrite each
 							// other.
-							string destinationFolderAndFileName = string.Format(@"{0}\{1}", _ForceErrorDownload, Path.GetFileName(zipDocument.FileName));
+							string destinationFolderAndFileName = Path.Combine(_ForceErrorDownload, Path.GetFileName(zipDocument.FileName));
 							IDocument storeDoc = ExecuteSaveErrorStream(destinationFolderAndFileName, zipDocument);
 							if (storeDoc == null)
 								return null;
@@ -439,7 +439,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.DMS
 					}
 					else
 					{
-						IDocument storeDoc = ExecuteSaveErrorStream(string.Format(@"{0}\{1}", _ForceErrorDownload, filename), document);
+						IDocument storeDoc = ExecuteSaveErrorStream(Path.Combine(_ForceErrorDownload, filename), document);
 						if (storeDoc == null)
 							return null;
 						returnedDocuments.Add(storeDoc);

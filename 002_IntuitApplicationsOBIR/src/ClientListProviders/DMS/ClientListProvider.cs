@@ -210,7 +210,7 @@ namespace Intuit.Applications.OBIR.ClientListProviders.DMS
                 // every reference to the COM object is released.
                 if (dms != null)
                 {
-                    while (Marshal.ReleaseComObject(dms) > 0);                    
+                    while (Marshal.IsComObject(dms) && Marshal.ReleaseComObject(dms) > 0);                    
                 }
             }
 

@@ -189,7 +189,7 @@ namespace Intuit.Applications.OBIR.DocumentProviders.DMS
                 documentsInFolder = null;
                 docArray = null;
 
-                while (System.Runtime.InteropServices.Marshal.ReleaseComObject(dms) > 0) ;
+                while (System.Runtime.InteropServices.Marshal.IsComObject(dms) && System.Runtime.InteropServices.Marshal.ReleaseComObject(dms) > 0) ;
             }
             catch (Exception ex)
             {
