@@ -26,7 +26,11 @@ namespace Intuit.Applications.ServiceProxy
         SUBMITTED = 4,
         RECEIVEDRESULTS = 8,
         CANCELLED = 16,
-        DOWNLOADED = 32
+        DOWNLOADED = 32,
+        // In a status query: alone, leaves the downloaded jobs out; with DOWNLOADED, lists them once, as DOWNLOADED.
+        DELETED = 64,
+        // No status given: a query for every job not yet downloaded, whatever its status.
+        ALL_STATUS_NOT_DOWNLOADED = NONE
     }
 
     #endregion

@@ -25,16 +25,16 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OncreateUserSessionWithClientPropertyOperationCompleted(object arg) {
-            // When ac is null at completion time, the outcome of the call, including any error, is
-            // dropped without being raised anywhere. Whatever ac holds at that moment is what
+            // When createUserSessionWithClientPropertyCompleted is null at completion time, the outcome of the call, including any error, is
+            // dropped without being raised anywhere. Whatever createUserSessionWithClientPropertyCompleted holds at that moment is what
             // receives it, not what it held when the call started.
-            if ((this.ac != null)) {
+            if ((this.createUserSessionWithClientPropertyCompleted != null)) {
                 // The argument posted by InvokeAsync is an InvokeCompletedEventArgs, so this cast
                 // holds for any completion this callback receives. Results, Error, Cancelled and
                 // UserState are passed on unchanged, so a failed or cancelled call still reaches
                 // the handler, and reading its result then is the handler's concern.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new createUserSessionWithClientPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUserSessionWithClientPropertyCompleted(this, new createUserSessionWithClientPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -78,7 +78,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         /// <remarks/>
         public void createUserSessionWithUserIdAndFirmIdAsync(createUserSessionWithUserIdAndFirmId createUserSessionWithUserIdAndFirmId1, object userState) {
             // Created once and reused, the same as for every operation in this class. The callback
-            // it wraps raises ad only when ad is non-null.
+            // it wraps raises createUserSessionWithUserIdAndFirmIdCompleted only when createUserSessionWithUserIdAndFirmIdCompleted is non-null.
             if ((this.createUserSessionWithUserIdAndFirmIdOperationCompleted == null)) {
                 this.createUserSessionWithUserIdAndFirmIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OncreateUserSessionWithUserIdAndFirmIdOperationCompleted);
             }
@@ -89,12 +89,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OncreateUserSessionWithUserIdAndFirmIdOperationCompleted(object arg) {
-            // When ad is null, the completed session result and any error are discarded.
-            if ((this.ad != null)) {
+            // When createUserSessionWithUserIdAndFirmIdCompleted is null, the completed session result and any error are discarded.
+            if ((this.createUserSessionWithUserIdAndFirmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded as received. A handler should check them
                 // before reading the result.
-                this.ad(this, new createUserSessionWithUserIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUserSessionWithUserIdAndFirmIdCompleted(this, new createUserSessionWithUserIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -142,11 +142,11 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteActivityOperationCompleted(object arg) {
-            // When ae is null, the completion of the delete, including any failure, goes
+            // When deleteActivityCompleted is null, the completion of the delete, including any failure, goes
             // unreported.
-            if ((this.ae != null)) {
+            if ((this.deleteActivityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new deleteActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteActivityCompleted(this, new deleteActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,10 +192,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteClientOperationCompleted(object arg) {
-            // A null af means the outcome of the delete is silently dropped.
-            if ((this.af != null)) {
+            // A null deleteClientCompleted means the outcome of the delete is silently dropped.
+            if ((this.deleteClientCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new deleteClientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteClientCompleted(this, new deleteClientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,10 +240,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteDocumentOperationCompleted(object arg) {
-            // When ag is null, completion is not reported.
-            if ((this.ag != null)) {
+            // When deleteDocumentCompleted is null, completion is not reported.
+            if ((this.deleteDocumentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new deleteDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteDocumentCompleted(this, new deleteDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,10 +288,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteEmployeeOperationCompleted(object arg) {
-            // With ah null, the result and any error are discarded.
-            if ((this.ah != null)) {
+            // With deleteEmployeeCompleted null, the result and any error are discarded.
+            if ((this.deleteEmployeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new deleteEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteEmployeeCompleted(this, new deleteEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -335,10 +335,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteEngagementOperationCompleted(object arg) {
-            // Nothing is raised when ai is null.
-            if ((this.ai != null)) {
+            // Nothing is raised when deleteEngagementCompleted is null.
+            if ((this.deleteEngagementCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new deleteEngagementCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteEngagementCompleted(this, new deleteEngagementCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -382,10 +382,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteEntitlementOperationCompleted(object arg) {
-            // When aj is null, the completion is dropped.
-            if ((this.aj != null)) {
+            // When deleteEntitlementCompleted is null, the completion is dropped.
+            if ((this.deleteEntitlementCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new deleteEntitlementCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteEntitlementCompleted(this, new deleteEntitlementCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -429,10 +429,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteFirmOperationCompleted(object arg) {
-            // When ak is null, the outcome goes unreported.
-            if ((this.ak != null)) {
+            // When deleteFirmCompleted is null, the outcome goes unreported.
+            if ((this.deleteFirmCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new deleteFirmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteFirmCompleted(this, new deleteFirmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -477,10 +477,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OndeleteOfferingOperationCompleted(object arg) {
-            // When al is null, the completion is discarded.
-            if ((this.al != null)) {
+            // When deleteOfferingCompleted is null, the completion is discarded.
+            if ((this.deleteOfferingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new deleteOfferingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteOfferingCompleted(this, new deleteOfferingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -529,10 +529,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetActivitiesByEntitlementIdOperationCompleted(object arg) {
-            // When am is null, the fetched activities and any error are dropped.
-            if ((this.am != null)) {
+            // When getActivitiesByEntitlementIdCompleted is null, the fetched activities and any error are dropped.
+            if ((this.getActivitiesByEntitlementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new getActivitiesByEntitlementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivitiesByEntitlementIdCompleted(this, new getActivitiesByEntitlementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -579,10 +579,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetActivitiesByOfferingCodeOperationCompleted(object arg) {
-            // When an is null, completion goes unreported.
-            if ((this.an != null)) {
+            // When getActivitiesByOfferingCodeCompleted is null, completion goes unreported.
+            if ((this.getActivitiesByOfferingCodeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new getActivitiesByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivitiesByOfferingCodeCompleted(this, new getActivitiesByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -629,10 +629,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetActivitiesByOfferingFamilyOperationCompleted(object arg) {
-            // When ao is null, the list and any error are discarded.
-            if ((this.ao != null)) {
+            // When getActivitiesByOfferingFamilyCompleted is null, the list and any error are discarded.
+            if ((this.getActivitiesByOfferingFamilyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new getActivitiesByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivitiesByOfferingFamilyCompleted(this, new getActivitiesByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -69,15 +69,15 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// arg is always the InvokeCompletedEventArgs built by the base class. If ap is null, the
+        /// arg is always the InvokeCompletedEventArgs built by the base class. If getActivityCompleted is null, the
         /// results and any Error are discarded without a trace.
         /// </summary>
         private void OngetActivityOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.getActivityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is not read until the event args are consumed. Results[0] is valid only
                 // when Error is null and Cancelled is false.
-                this.ap(this, new getActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivityCompleted(this, new getActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,12 +130,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If aq is null, completion is dropped, including any error.
+        /// If getActivityByIdCompleted is null, completion is dropped, including any error.
         /// </summary>
         private void OngetActivityByIdOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.getActivityByIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new getActivityByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivityByIdCompleted(this, new getActivityByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -184,12 +184,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If ar is null, the result and any error are discarded.
+        /// If getClientByClientIdCompleted is null, the result and any error are discarded.
         /// </summary>
         private void OngetClientByClientIdOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.getClientByClientIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new getClientByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientByClientIdCompleted(this, new getClientByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -237,12 +237,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If at is null, completion and any error are dropped.
+        /// If getClientByEINCompleted is null, completion and any error are dropped.
         /// </summary>
         private void OngetClientByEINOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.getClientByEINCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new getClientByEINCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientByEINCompleted(this, new getClientByEINCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,12 +287,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If au is null, the result and any error are discarded.
+        /// If getClientBySSNCompleted is null, the result and any error are discarded.
         /// </summary>
         private void OngetClientBySSNOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.getClientBySSNCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new getClientBySSNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientBySSNCompleted(this, new getClientBySSNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -340,12 +340,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If av is null, completion and any error are dropped.
+        /// If getClientsCompleted is null, completion and any error are dropped.
         /// </summary>
         private void OngetClientsOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.getClientsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new getClientsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientsCompleted(this, new getClientsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -390,12 +390,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If aw is null, the result and any error are discarded.
+        /// If getDocumentByDocumentIdCompleted is null, the result and any error are discarded.
         /// </summary>
         private void OngetDocumentByDocumentIdOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.getDocumentByDocumentIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new getDocumentByDocumentIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentByDocumentIdCompleted(this, new getDocumentByDocumentIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -441,12 +441,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If ax is null, completion and any error are dropped.
+        /// If getDocumentContentByDocumentIdCompleted is null, completion and any error are dropped.
         /// </summary>
         private void OngetDocumentContentByDocumentIdOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.getDocumentContentByDocumentIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new getDocumentContentByDocumentIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentContentByDocumentIdCompleted(this, new getDocumentContentByDocumentIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -492,12 +492,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If ay is null, the result and any error are discarded.
+        /// If getDocumentsCompleted is null, the result and any error are discarded.
         /// </summary>
         private void OngetDocumentsOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.getDocumentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new getDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsCompleted(this, new getDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -544,12 +544,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If az is null, completion and any error are dropped.
+        /// If getDocumentsByClientIdCompleted is null, completion and any error are dropped.
         /// </summary>
         private void OngetDocumentsByClientIdOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.getDocumentsByClientIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new getDocumentsByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsByClientIdCompleted(this, new getDocumentsByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -596,12 +596,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If ba is null, the result and any error are discarded.
+        /// If getDocumentsByClientIdAndEngagementIdCompleted is null, the result and any error are discarded.
         /// </summary>
         private void OngetDocumentsByClientIdAndEngagementIdOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.getDocumentsByClientIdAndEngagementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new getDocumentsByClientIdAndEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsByClientIdAndEngagementIdCompleted(this, new getDocumentsByClientIdAndEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -648,12 +648,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// If bb is null, completion and any error are dropped.
+        /// If getDocumentsByEngagementIdCompleted is null, completion and any error are dropped.
         /// </summary>
         private void OngetDocumentsByEngagementIdOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.getDocumentsByEngagementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new getDocumentsByEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsByEngagementIdCompleted(this, new getDocumentsByEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

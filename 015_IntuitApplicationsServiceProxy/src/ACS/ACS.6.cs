@@ -67,17 +67,17 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// When bo is null the completion is dropped silently. The results and any error of that
+        /// When getEntitlementByOfferingCodeCompleted is null the completion is dropped silently. The results and any error of that
         /// call are then lost.
         /// </summary>
         private void OngetEntitlementByOfferingCodeOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.getEntitlementByOfferingCodeCompleted != null)) {
                 // The cast holds because InvokeAsync always hands its callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded rather than thrown. Reading the result on the
                 // event args when Error is set throws instead of returning data.
-                this.bo(this, new getEntitlementByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementByOfferingCodeCompleted(this, new getEntitlementByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,13 +130,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bp is null, so errors from this call go unreported.
+        /// Nothing is raised when getEntitlementsCompleted is null, so errors from this call go unreported.
         /// </summary>
         private void OngetEntitlementsOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.getEntitlementsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Errors are delivered inside the event args, not thrown on this thread.
-                this.bp(this, new getEntitlementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementsCompleted(this, new getEntitlementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,12 +183,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bq is null.
+        /// Nothing is raised when getEntitlementsByOfferingFamilyCompleted is null.
         /// </summary>
         private void OngetEntitlementsByOfferingFamilyOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.getEntitlementsByOfferingFamilyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new getEntitlementsByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementsByOfferingFamilyCompleted(this, new getEntitlementsByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -233,12 +233,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when br is null.
+        /// Nothing is raised when getFirmCompleted is null.
         /// </summary>
         private void OngetFirmOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.getFirmCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new getFirmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmCompleted(this, new getFirmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -283,12 +283,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bs is null.
+        /// Nothing is raised when getFirmByAccountIdCompleted is null.
         /// </summary>
         private void OngetFirmByAccountIdOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.getFirmByAccountIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new getFirmByAccountIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByAccountIdCompleted(this, new getFirmByAccountIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -332,12 +332,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bt is null.
+        /// Nothing is raised when getFirmByClientIdCompleted is null.
         /// </summary>
         private void OngetFirmByClientIdOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.getFirmByClientIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new getFirmByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByClientIdCompleted(this, new getFirmByClientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,12 +381,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bu is null.
+        /// Nothing is raised when getFirmByEmployeeIdCompleted is null.
         /// </summary>
         private void OngetFirmByEmployeeIdOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.getFirmByEmployeeIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new getFirmByEmployeeIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByEmployeeIdCompleted(this, new getFirmByEmployeeIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -430,12 +430,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bv is null.
+        /// Nothing is raised when getFirmByFirmIdCompleted is null.
         /// </summary>
         private void OngetFirmByFirmIdOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getFirmByFirmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getFirmByFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByFirmIdCompleted(this, new getFirmByFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -444,49 +444,49 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         /// including its spelling.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("getFirmBySelrirexIdResponse", Namespace="http://soap.service.acs.services.intuit.com/")]
-        public getFirmBySelrirexIdResponse getFirmBySelrirexId([System.Xml.Serialization.XmlElementAttribute("getFirmBySelrirexId", Namespace="http://soap.service.acs.services.intuit.com/")] getFirmBySelrirexId getFirmBySelrirexId1) {
+        [return: System.Xml.Serialization.XmlElementAttribute("getFirmByLacerteIdResponse", Namespace="http://soap.service.acs.services.intuit.com/")]
+        public getFirmByLacerteIdResponse getFirmByLacerteId([System.Xml.Serialization.XmlElementAttribute("getFirmByLacerteId", Namespace="http://soap.service.acs.services.intuit.com/")] getFirmByLacerteId getFirmByLacerteId1) {
             // The operation string must stay identical to the method name for attribute lookup.
-            object[] results = this.Invoke("getFirmBySelrirexId", new object[] {
-                        getFirmBySelrirexId1});
-            return ((getFirmBySelrirexIdResponse)(results[0]));
+            object[] results = this.Invoke("getFirmByLacerteId", new object[] {
+                        getFirmByLacerteId1});
+            return ((getFirmByLacerteIdResponse)(results[0]));
         }
         
         /// <summary>
-        /// Pair with EndgetFirmBySelrirexId.
+        /// Pair with EndgetFirmByLacerteId.
         /// </summary>
-        public System.IAsyncResult BegingetFirmBySelrirexId(getFirmBySelrirexId getFirmBySelrirexId1, System.AsyncCallback callback, object asyncState) {
-            return this.BeginInvoke("getFirmBySelrirexId", new object[] {
-                        getFirmBySelrirexId1}, callback, asyncState);
+        public System.IAsyncResult BegingetFirmByLacerteId(getFirmByLacerteId getFirmByLacerteId1, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("getFirmByLacerteId", new object[] {
+                        getFirmByLacerteId1}, callback, asyncState);
         }
         
-        public getFirmBySelrirexIdResponse EndgetFirmBySelrirexId(System.IAsyncResult asyncResult) {
+        public getFirmByLacerteIdResponse EndgetFirmByLacerteId(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
-            return ((getFirmBySelrirexIdResponse)(results[0]));
+            return ((getFirmByLacerteIdResponse)(results[0]));
         }
         
-        public void getFirmBySelrirexIdAsync(getFirmBySelrirexId getFirmBySelrirexId1) {
-            this.getFirmBySelrirexIdAsync(getFirmBySelrirexId1, null);
+        public void getFirmByLacerteIdAsync(getFirmByLacerteId getFirmByLacerteId1) {
+            this.getFirmByLacerteIdAsync(getFirmByLacerteId1, null);
         }
         
         /// <summary>
         /// The completion delegate is created on first use.
         /// </summary>
-        public void getFirmBySelrirexIdAsync(getFirmBySelrirexId getFirmBySelrirexId1, object userState) {
-            if ((this.getFirmBySelrirexIdOperationCompleted == null)) {
-                this.getFirmBySelrirexIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetFirmBySelrirexIdOperationCompleted);
+        public void getFirmByLacerteIdAsync(getFirmByLacerteId getFirmByLacerteId1, object userState) {
+            if ((this.getFirmByLacerteIdOperationCompleted == null)) {
+                this.getFirmByLacerteIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetFirmByLacerteIdOperationCompleted);
             }
-            this.InvokeAsync("getFirmBySelrirexId", new object[] {
-                        getFirmBySelrirexId1}, this.getFirmBySelrirexIdOperationCompleted, userState);
+            this.InvokeAsync("getFirmByLacerteId", new object[] {
+                        getFirmByLacerteId1}, this.getFirmByLacerteIdOperationCompleted, userState);
         }
         
         /// <summary>
-        /// Nothing is raised when bw is null.
+        /// Nothing is raised when getFirmByLacerteIdCompleted is null.
         /// </summary>
-        private void OngetFirmBySelrirexIdOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+        private void OngetFirmByLacerteIdOperationCompleted(object arg) {
+            if ((this.getFirmByLacerteIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new getFirmBySelrirexIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByLacerteIdCompleted(this, new getFirmByLacerteIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -530,12 +530,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bx is null.
+        /// Nothing is raised when getFirmByOrderNumberCompleted is null.
         /// </summary>
         private void OngetFirmByOrderNumberOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.getFirmByOrderNumberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new getFirmByOrderNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByOrderNumberCompleted(this, new getFirmByOrderNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -579,12 +579,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bz is null.
+        /// Nothing is raised when getFirmByPartyIdCompleted is null.
         /// </summary>
         private void OngetFirmByPartyIdOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.getFirmByPartyIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new getFirmByPartyIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByPartyIdCompleted(this, new getFirmByPartyIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -628,12 +628,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when ca is null.
+        /// Nothing is raised when getFirmByRealmIdCompleted is null.
         /// </summary>
         private void OngetFirmByRealmIdOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.getFirmByRealmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new getFirmByRealmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByRealmIdCompleted(this, new getFirmByRealmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -11,6 +11,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
     using System.IO;
     using System.Xml;
     using Intuit.Applications.ServiceProxy.Utilities;
+    using Intuit.Applications.OBIR.Utilities;
     
     internal partial class ACS : System.Web.Services.Protocols.SoapHttpClientProtocol, IACSService {
         
@@ -41,9 +42,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetOfferingByOfferingCodeOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.getOfferingByOfferingCodeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getOfferingByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOfferingByOfferingCodeCompleted(this, new getOfferingByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -83,9 +84,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetOfferingByOfferingIdOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.getOfferingByOfferingIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new getOfferingByOfferingIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOfferingByOfferingIdCompleted(this, new getOfferingByOfferingIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -126,9 +127,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetOfferingsByOfferingFamilyOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.getOfferingsByOfferingFamilyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new getOfferingsByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOfferingsByOfferingFamilyCompleted(this, new getOfferingsByOfferingFamilyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -169,9 +170,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetOrdersOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.getOrdersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new getOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOrdersCompleted(this, new getOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -211,9 +212,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OnplaceOrderOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.placeOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new placeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.placeOrderCompleted(this, new placeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -253,9 +254,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OnrecordActivityOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.recordActivityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new recordActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.recordActivityCompleted(this, new recordActivityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -295,9 +296,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OnrenewSessionOperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.renewSessionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new renewSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renewSessionCompleted(this, new renewSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -337,9 +338,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OnvalidateAnySessionOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.validateAnySessionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new validateAnySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.validateAnySessionCompleted(this, new validateAnySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -379,9 +380,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OnvalidateSessionOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.validateSessionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new validateSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.validateSessionCompleted(this, new validateSessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

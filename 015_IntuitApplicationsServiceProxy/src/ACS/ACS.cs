@@ -54,7 +54,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private System.Threading.SendOrPostCallback createFirmSessionWithFirmIdOperationCompleted;
         
-        private System.Threading.SendOrPostCallback createFirmSessionWithSelrirexIdOperationCompleted;
+        private System.Threading.SendOrPostCallback createFirmSessionWithLacerteIdOperationCompleted;
         
         private System.Threading.SendOrPostCallback createFirmSessionWithPartyIdOperationCompleted;
         
@@ -154,7 +154,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private System.Threading.SendOrPostCallback getFirmByFirmIdOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getFirmBySelrirexIdOperationCompleted;
+        private System.Threading.SendOrPostCallback getFirmByLacerteIdOperationCompleted;
         
         private System.Threading.SendOrPostCallback getFirmByOrderNumberOperationCompleted;
         
@@ -210,7 +210,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         public event createFirmSessionWithFirmIdCompletedEventHandler createFirmSessionWithFirmIdCompleted;
         
-        public event createFirmSessionWithSelrirexIdCompletedEventHandler createFirmSessionWithSelrirexIdCompleted;
+        public event createFirmSessionWithLacerteIdCompletedEventHandler createFirmSessionWithLacerteIdCompleted;
         
         public event createFirmSessionWithPartyIdCompletedEventHandler createFirmSessionWithPartyIdCompleted;
         

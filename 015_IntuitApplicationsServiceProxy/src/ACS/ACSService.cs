@@ -27,10 +27,10 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         /// checks, so a failed call still reaches subscribers with Error set.
         /// </summary>
         private void OngetDocumentsByPropertiesOperationCompleted(object arg) {
-            // Nothing is raised when bc is null, and the outcome of the call is discarded.
-            if ((this.bc != null)) {
+            // Nothing is raised when getDocumentsByPropertiesCompleted is null, and the outcome of the call is discarded.
+            if ((this.getDocumentsByPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new Intuit.Applications.ServiceProxy.ACS.getDocumentsByPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsByPropertiesCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getDocumentsByPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -99,11 +99,11 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         /// Error, Cancelled and UserState, and these are forwarded unchanged.
         /// </summary>
         private void OngetEmployeeOperationCompleted(object arg) {
-            // When bd is null the completed call is not reported at all, and its result or error
+            // When getEmployeeCompleted is null the completed call is not reported at all, and its result or error
             // is dropped with no exception.
-            if ((this.bd != null)) {
+            if ((this.getEmployeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,13 +149,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// be is checked before the cast, so an unobserved completion costs nothing beyond the call
+        /// getEmployeeByAuthIdCompleted is checked before the cast, so an unobserved completion costs nothing beyond the call
         /// itself.
         /// </summary>
         private void OngetEmployeeByAuthIdOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.getEmployeeByAuthIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeByAuthIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,12 +198,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is reported when bf is null.
+        /// Nothing is reported when getEmployeeByAuthIdAndRealmIdCompleted is null.
         /// </summary>
         private void OngetEmployeeByAuthIdAndRealmIdOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.getEmployeeByAuthIdAndRealmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByAuthIdAndRealmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeByAuthIdAndRealmIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByAuthIdAndRealmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -245,13 +245,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// bg is invoked directly. An exception thrown by a subscriber surfaces on the thread that
+        /// getEmployeeByEmployeeIdCompleted is invoked directly. An exception thrown by a subscriber surfaces on the thread that
         /// runs the completion.
         /// </summary>
         private void OngetEmployeeByEmployeeIdOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.getEmployeeByEmployeeIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByEmployeeIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeByEmployeeIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByEmployeeIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -293,12 +293,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bh is null.
+        /// Nothing is raised when getEmployeeByEmployeeIdAndFirmIdCompleted is null.
         /// </summary>
         private void OngetEmployeeByEmployeeIdAndFirmIdOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.getEmployeeByEmployeeIdAndFirmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByEmployeeIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeByEmployeeIdAndFirmIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeByEmployeeIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -346,12 +346,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bi is null. The array in Results is passed on untouched.
+        /// Nothing is raised when getEmployeeFirmsByAuthIdCompleted is null. The array in Results is passed on untouched.
         /// </summary>
         private void OngetEmployeeFirmsByAuthIdOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.getEmployeeFirmsByAuthIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeFirmsByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeFirmsByAuthIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeeFirmsByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,12 +399,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bj is null.
+        /// Nothing is raised when getEmployeesCompleted is null.
         /// </summary>
         private void OngetEmployeesOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.getEmployeesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeesCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -446,12 +446,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bk is null.
+        /// Nothing is raised when getEngagementByEngagementIdCompleted is null.
         /// </summary>
         private void OngetEngagementByEngagementIdOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.getEngagementByEngagementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementByEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementByEngagementIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementByEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -494,12 +494,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bl is null.
+        /// Nothing is raised when getEngagementsCompleted is null.
         /// </summary>
         private void OngetEngagementsOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.getEngagementsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementsCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -543,12 +543,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bm is null.
+        /// Nothing is raised when getEngagementsByTypeCompleted is null.
         /// </summary>
         private void OngetEngagementsByTypeOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.getEngagementsByTypeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementsByTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementsByTypeCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEngagementsByTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -589,12 +589,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Nothing is raised when bn is null, and the outcome of the call is discarded.
+        /// Nothing is raised when getEntitlementByEntitlementIdCompleted is null, and the outcome of the call is discarded.
         /// </summary>
         private void OngetEntitlementByEntitlementIdOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.getEntitlementByEntitlementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new Intuit.Applications.ServiceProxy.ACS.getEntitlementByEntitlementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementByEntitlementIdCompleted(this, new Intuit.Applications.ServiceProxy.ACS.getEntitlementByEntitlementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -200,7 +200,7 @@ namespace Intuit.Applications.ServiceProxy.DES
                 }
                 allStatusNotDownloaded = statusList.Count > 0;
             }
-            query.statusList = statusList.ToArray();
+            query.statusList = CreateArrayFromList(statusList);
             query.acsClientIds = CreateArrayFromList(statusQuery.ClientIds);
             query.jobIds = CreateArrayFromList(statusQuery.JobIds);
             if(statusQuery.AdapterIds.Count ==0)

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the proxies behind ServiceProxyFactory's signature check.
+[assembly: InternalsVisibleTo("OBIR.Tests")]
