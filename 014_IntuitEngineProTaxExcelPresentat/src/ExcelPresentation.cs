@@ -124,7 +124,7 @@ namespace Intuit.Engine.ProTaxExcelPresentation
             try
             {
                 // Only the reference is released; Excel stays open and under user control.
-                Marshal.ReleaseComObject(objExcel);
+                if (Marshal.IsComObject(objExcel)) Marshal.ReleaseComObject(objExcel);
             }
             finally {objExcel=null;}
         }
@@ -591,9 +591,9 @@ namespace Intuit.Engine.ProTaxExcelPresentation
             {
                 for (int i = 0; i < processes.Length; i++)
                 {
-                    // Excel's main window handle is matched against each process; returns 0 when
-                    // none matches or the lookup fails.
-                    if (processes[i].MainWindowHandle.ToString() == oXL.Hwnd.ToString())
+                    // Excel's main window handle is matched against each process that has a main
+                    // window; returns 0 when none matches or the lookup fails.
+                    if (processes[i].MainWindowHandle != IntPtr.Zero && processes[i].MainWindowHandle.ToString() == oXL.Hwnd.ToString())
                     {
                         return processes[i].Id;
                     }
@@ -611,7 +611,7 @@ namespace Intuit.Engine.ProTaxExcelPresentation
                 // Quit and release are tried first; the process is only killed if it is still an
                 // EXCEL process that has not exited, and a PID of 0 skips the kill.
                 oXL.Quit();
-                Marshal.ReleaseComObject(oXL);
+                if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);
             }
             finally
             {
