@@ -7,7 +7,6 @@ using System.IO;
 
 using Intuit.Applications.OBIR.API;
 using Intuit.Applications.OBIR.API.Interfaces;
-using Intuit.Applications.OBIR.API.Validators;
 using Intuit.Applications.OBIR.API.Classes;
 using Intuit.Applications.OBIR.PluginManager;
 using Microsoft.Win32;

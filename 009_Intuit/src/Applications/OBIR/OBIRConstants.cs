@@ -68,7 +68,7 @@ namespace Intuit.Applications.OBIR
             {
                 return String.Format("{0} is unable to connect to the Internet at this time." +
                                       "{1}Please check your Internet connection and try again.",
-                                      OBIRConstants.OBIRApplicationName,
+                                      OBIRConstants.cApplicationName,
                                       Environment.NewLine);
             }
         }
@@ -87,7 +87,7 @@ namespace Intuit.Applications.OBIR
                 return String.Format("ACTION REQUIRED" +
                                      "\nPlease license your tax program immediately." +
                                      "\n{0} has detected incomplete license information and is unable to open.",
-                                     OBIRConstants.OBIRApplicationName);
+                                     OBIRConstants.cApplicationName);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Intuit.Applications.OBIR
         public static string cDefaultDMSPath(string productYear)
         {
             string sProductYear = productYear.Substring(2, 2);
-            return String.Format(@"TY{0}\{1}", sProductYear, OBIRConstants.cBrandName);
+            return String.Format(@"TY{0}\{1}", sProductYear, OBIRConstants.cApplicationName);
         }        
         #endregion
 

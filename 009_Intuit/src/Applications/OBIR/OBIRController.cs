@@ -471,6 +471,9 @@ namespace Intuit.Applications.OBIR
             {
                 m_machineID = Guid.NewGuid().ToString();
                 m_configMgr.WriteConfigurationItem("AuthGroup", "MachineID", m_machineID);
+                // Saved now, as the credentials made from it are: a run that ends without closing
+                // the window would otherwise leave credentials that no longer match.
+                m_configMgr.SaveConfiguration();
             }
 
             return m_machineID;
@@ -534,7 +537,7 @@ namespace Intuit.Applications.OBIR
                 entitlement = new Intuit.Applications.OBIR.Purchase_Billing.EntitlementInformation();
                 entitlement.CustomerID = fi.CustomerID;
             }
-            else if (entitlement.Status != Intuit.Applications.OBIR.Purchase_Billing.PurchaseStatus.Success)
+            else if (entitlement.Status != Intuit.Applications.OBIR.Purchase_Billing.PurchaseBillingStatus.Success)
                 throw new OBIRException(OBIRExceptionType.SystemError, entitlement.StatusMessage);
 
             // Has EULA been accepted?
@@ -545,7 +548,7 @@ namespace Intuit.Applications.OBIR
 
                 // Now, lets re-check entitlement
                 entitlement = Intuit.Applications.OBIR.Purchase_Billing.PurchaseController.Entitlement(fi.CustomerID);
-                if (entitlement.Status != Intuit.Applications.OBIR.Purchase_Billing.PurchaseStatus.Success)
+                if (entitlement.Status != Intuit.Applications.OBIR.Purchase_Billing.PurchaseBillingStatus.Success)
                     throw new OBIRException(OBIRExceptionType.SystemError, "Entitlement check failed: " + entitlement.StatusMessage, null);
             }
 

@@ -15,7 +15,7 @@ namespace Intuit.Applications.OBIR.Commands
     public class GetStatusesCommand : OBIRWebCommandBase
     {
         // Constructors 
-        public GetStatusesCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
+        public GetStatusesCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
             // The completion handler is attached per command instance; the status list it receives

@@ -8,7 +8,7 @@ namespace Intuit.Applications.OBIR.Commands
     internal class LaunchWorkflowDialogCommand : OBIRWebCommandBase
     {
         // Constructors 
-        public LaunchWorkflowDialogCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, API.Classes.OBIRApplicationInfo applicationInfo, object[] args)
+        public LaunchWorkflowDialogCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, API.Classes.OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
         }

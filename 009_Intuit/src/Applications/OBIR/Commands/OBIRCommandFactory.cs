@@ -195,7 +195,7 @@ namespace Intuit.Applications.OBIR.Commands
             // first, or web commands would get the wrong argument list.
             if (type.GetInterface("IOBIRWebCommand", true) != null)
             {
-                args = new object[] { OBIRServiceFactory.Instance.GetServiceInstance() as OBIRService, view, configMgr, applicationInfo, commandArgs.Arguments };
+                args = new object[] { OBIRServiceFactory.Instance.GetServiceInstance(), view, configMgr, applicationInfo, commandArgs.Arguments };
             }
             else if (type.GetInterface("IOBIRCommand", true) != null)
             {

@@ -156,7 +156,7 @@ namespace Intuit.Applications.OBIR.Commands
     [OBIRCommand("base")]
     public abstract class OBIRWebCommandBase : OBIRCommandBase, IOBIRWebCommand
     {
-        OBIRService _Service;
+        IOBIRService _Service;
 
         /// <summary>
         /// Initilaizes a new instance of the OBIRWebCommandBase class.
@@ -166,7 +166,7 @@ namespace Intuit.Applications.OBIR.Commands
         /// <param name="configMgr">The OBIRConfigurationManager instance for this command. </param>      
         /// <param name="applicationInfo">The OBIRApplicationInfo instance initialized by OBIR.</param>
         /// <param name="args">Any arguments provided to the constructor.</param>
-        public OBIRWebCommandBase(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
+        public OBIRWebCommandBase(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
             : base(view, configMgr, applicationInfo, args)
         {
             _Service = service;
@@ -209,7 +209,7 @@ namespace Intuit.Applications.OBIR.Commands
         /// Gets a reference to the OBIRService instance that this command instance
         /// should be used to access OBIR Webs Services.
         /// </summary>
-        public OBIRService Service
+        public IOBIRService Service
         {
             get { return _Service; }
         }
@@ -218,7 +218,7 @@ namespace Intuit.Applications.OBIR.Commands
     [OBIRCommand("DownloadJob", new Type[] { typeof(string) })]
     public class DownloadJobCommand : OBIRWebCommandBase
     {
-        public DownloadJobCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
+        public DownloadJobCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
             Service.downloadStreamedJobCompleted += new downloadStreamedJobCompletedEventHandler(Service_DownloadStreamedJobCompleted);
@@ -571,7 +571,7 @@ namespace Intuit.Applications.OBIR.Commands
     [OBIRCommand("GetFirmCredentials")]
     public class GetFirmCredentialsCommand : OBIRWebCommandBase
     {
-        public GetFirmCredentialsCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
+        public GetFirmCredentialsCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
             Service.GetFirmCredentials2Completed += new GetFirmCredentials2CompletedEventHandler(Service_GetFirmCredentialsCompleted);

@@ -9,7 +9,7 @@ namespace Intuit.Applications.OBIR.Commands
     public class RegisterFirmCommand : OBIRWebCommandBase
     {
         // Constructors 
-        public RegisterFirmCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, API.Classes.OBIRApplicationInfo applicationInfo, object[] args)
+        public RegisterFirmCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, API.Classes.OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
             // The view hears of the registration only from this completion handler, after the

@@ -29,7 +29,7 @@ namespace Intuit.Applications.OBIR.Commands
         /// zip and submits the streamed job, and that completion bills and notifies the view. The
         /// fields carry state between the steps.
         /// </summary>
-        public SubmitJobCommand(OBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
+        public SubmitJobCommand(IOBIRService service, IOBIRView view, IOBIRConfigurationManager configMgr, OBIRApplicationInfo applicationInfo, object[] args)
             : base(service, view, configMgr, applicationInfo, args)
         {
             _DocumentCollection = new OBIRDocumentCollection();
