@@ -9,4 +9,12 @@ public class zStaticBrowser : Intuit.Engine.ProTaxClientChecklist.Model.IStaticB
 	{
 		this.fpBrowser = pBrowser;
 	}
+
+	/// <summary>
+	/// Prints the checklist HTML through the host's dialog.
+	/// </summary>
+	public unsafe void BrowserPrintFromMemory(string html, bool showUI)
+	{
+		zafDHtmlDialog.BrowserPrintFromMemory(this.fpBrowser, html, showUI);
+	}
 }

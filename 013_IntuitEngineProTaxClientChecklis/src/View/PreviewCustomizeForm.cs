@@ -242,7 +242,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
             doc.SetUIHandler(this) ;
 
             string html = getTextFileFromResource("htmDoc.htm") ; 
-            Class1 c = new Class1() ;
+            BrowserHtmlWriter c = new BrowserHtmlWriter() ;
             c.writeHtml(AxWebBrowser, html) ;
 
             RenderPreviewHtml() ; 
@@ -642,7 +642,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
         private string getLiveHtml()
         {   
             string innerhtml;
-            Class1 myClass = new Class1() ;
+            BrowserHtmlWriter myClass = new BrowserHtmlWriter() ;
             innerhtml = myClass.getLiveHtml(AxWebBrowser) ;
             return innerhtml ;
         }
