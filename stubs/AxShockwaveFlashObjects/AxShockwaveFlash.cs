@@ -86,6 +86,9 @@ namespace AxShockwaveFlashObjects
 
         public string CallFunction(string request)
         {
+            // The player is an apartment-threaded control: a call from another thread runs on its own.
+            if (InvokeRequired)
+                return (string)Invoke(new Func<string, string>(CallFunction), request);
             Console.Out.WriteLine(request.Replace("\r", "&#xD;").Replace("\n", "&#xA;"));
             Console.Out.Flush();
 

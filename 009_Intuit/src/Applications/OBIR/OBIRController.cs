@@ -500,7 +500,8 @@ namespace Intuit.Applications.OBIR
             Intuit.Applications.OBIR.Purchase_Billing.PurchaseInformation purchaseInfo = Intuit.Applications.OBIR.Purchase_Billing.PurchaseInformation.FromXml(xmlPurchaseData);
             purchaseInfo.Source = _ApplicationInfo.ClientProvider.ProductID;
             
-            // Make sure we handle the results of the purchase.
+            // Make sure we handle the results of the purchase, once however often the movie submits.
+            Intuit.Applications.OBIR.Purchase_Billing.PurchaseController.PurchaseComplete -= new EventHandler<Intuit.Applications.OBIR.Purchase_Billing.PurchaseCompleteEventArgs>(OnHandlePurchaseComplete);
             Intuit.Applications.OBIR.Purchase_Billing.PurchaseController.PurchaseComplete += new EventHandler<Intuit.Applications.OBIR.Purchase_Billing.PurchaseCompleteEventArgs>(OnHandlePurchaseComplete);
 
             // Purchase

@@ -18,7 +18,10 @@ namespace Intuit.Applications.OBIR
 
             bool createdNew;
             using (Mutex mutex = new Mutex(true, OBIRConstants.cMutexID(), out createdNew))
+            using (FileStream instanceLock = new FileStream(Path.Combine(FileUtility.GetUserPath(), OBIRConstants.cMutexID() + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
+                // Mono's named mutex is seen by this process alone; a lock on the file is seen by all.
+                try { instanceLock.Lock(0, 1); } catch (IOException) { createdNew = false; }
                 if (!createdNew)
                 {
                     if (xmlJobData != string.Empty)
