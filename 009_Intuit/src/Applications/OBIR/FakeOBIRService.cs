@@ -9,8 +9,9 @@ namespace Intuit.Applications.OBIR
     /// The program's own fake back end, used when AppConfigSettings.UseFakeData is set. It keeps
     /// its state in memory for the life of the process and works from its inputs as the server
     /// does: it issues firm credentials, checks session contexts against them, gives metadata ids
-    /// to submitted files, keeps submitted jobs and moves their status on as they are polled
-    /// (SUBMITTED, then COMPLETED on the next poll, DOWNLOADED once marked). A downloaded job's
+    /// to submitted files and ids to jobs from one counter (1, 2, 3...), keeps submitted jobs and
+    /// moves their status on as they are polled (SUBMITTED, then COMPLETED on the next poll,
+    /// DOWNLOADED once marked). A downloaded job's
     /// organized document is the file the job uploaded to the transfer service. Faults come back
     /// as SoapExceptions with the server's messages.
     ///
@@ -240,7 +241,7 @@ namespace Intuit.Applications.OBIR
 
             submittedDocumentDTO document = new submittedDocumentDTO
             {
-                jobId = Guid.NewGuid().ToString(),
+                jobId = (++_LastId).ToString(),
                 status = cStatusSubmitted,
                 client = request.arg1,
                 firm = request.arg2,
@@ -394,6 +395,12 @@ namespace Intuit.Applications.OBIR
                     try
                     {
                         subscriber.Invoke(this, args);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failing handler goes to Application.ThreadException, as .NET's Windows
+                        // Forms context reports it; Mono's would drop it.
+                        System.Windows.Forms.Application.OnThreadException(ex.GetBaseException());
                     }
                     finally
                     {
