@@ -74,7 +74,7 @@ namespace OBIR.Tests.Billing
                 using (Process server = Process.Start(new ProcessStartInfo("mono", "TransferServer.exe") { WorkingDirectory = run.App, UseShellExecute = false }))
                 {
                     try { output = run.Run("mono", "OBIR.exe", null, 120000); }
-                    finally { server.Kill(); File.Delete(doc); }
+                    finally { if (!server.HasExited) server.Kill(); File.Delete(doc); }
                 }
 
                 Assert.Equal(new[] { "false", "true" }, Calls(output, "OnLoadAcceptedEULA").Select(a => a[0].Name.LocalName));

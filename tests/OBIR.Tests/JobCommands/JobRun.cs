@@ -46,7 +46,7 @@ namespace OBIR.Tests.JobCommands
 
         public void Dispose()
         {
-            _Server.Kill();
+            if (!_Server.HasExited) _Server.Kill();
             _Server.WaitForExit();
             Run.Dispose();
         }

@@ -71,7 +71,7 @@ namespace OBIR.Tests.Program
                 if (stopAt != null)
                 {
                     bool reached = stopped.Wait(timeout);
-                    process.Kill();
+                    if (!process.HasExited) process.Kill();
                     process.WaitForExit();
                     Assert.True(reached, string.Join("\n", output));
                 }
