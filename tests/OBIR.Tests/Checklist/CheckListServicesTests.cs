@@ -27,9 +27,19 @@ namespace OBIR.Tests.Checklist
         private readonly string dir = Path.Combine(Path.GetTempPath(), "checklist-tests-" + Guid.NewGuid().ToString("N"));
         private readonly CheckListServices services = new CheckListServices();
 
-        // The PDF driver stand-in accepts no activation code; the tests run behind that check.
-        [DllImport("libcdintf.so")]
-        private static extern void StandInAcceptActivation(int accept);
+        // The PDF driver stand-in accepts no activation code; the tests run behind that check,
+        // through the copy of the stand-in that the checklist's own assembly loads (beside it).
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string file, int mode);
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlsym(IntPtr handle, string name);
+        private delegate void AcceptActivation(int accept);
+
+        private static void StandInAcceptActivation(int accept)
+        {
+            IntPtr driver = dlopen(Path.Combine(Path.GetDirectoryName(typeof(CheckList).Assembly.Location), "libcdintf.so"), 2);
+            Marshal.GetDelegateForFunctionPointer<AcceptActivation>(dlsym(driver, "StandInAcceptActivation"))(accept);
+        }
 
         public CheckListServicesTests()
         {
