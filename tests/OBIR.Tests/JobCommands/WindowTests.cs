@@ -8,7 +8,7 @@ using Xunit;
 namespace OBIR.Tests.JobCommands
 {
     // The main window as a user handles it, with xdotool on the test's display: moved, resized,
-    // Ctrl+Alt+I; closing asks the movie. Without a window manager nothing can minimize it.
+    // Ctrl+Alt+I; closing asks the movie. Minimizing needs a window manager: jwm, for that test.
     public class WindowTests
     {
         const string MessageBoxShow = "ENTER: System.Windows.Forms.MessageBox:Show";
@@ -102,6 +102,43 @@ namespace OBIR.Tests.JobCommands
 
                 Assert.Contains(output, line => line.Contains("ExceptionResolver:ResolveThreadException"));
                 Assert.Empty(JobRun.Calls(output, "OnJobDownloaded"));
+            }
+        }
+
+        [Fact]
+        public void MinimizingAndRestoringReachTheMovie()
+        {
+            using (var run = new JobRun(I("OnFlexLoaded"), I("LoadOptions"), "wait OnLoadOptions", "wait OnWindowMinimized", "wait OnWindowRestored"))
+            {
+                // jwm with no tray or menus: it minimizes the window on request, activating restores it.
+                string rc = System.IO.Path.Combine(run.Run.Dir, "jwmrc");
+                System.IO.File.WriteAllText(rc, "<JWM/>");
+                Process wm = Process.Start(new ProcessStartInfo("jwm", "-f " + rc) { UseShellExecute = false });
+                try
+                {
+                    string main = null;
+                    bool minimized = false;
+                    List<string> output = run.Start(null, line =>
+                    {
+                        if (line.StartsWith("<invoke name=\"OnLoadOptions\""))
+                        {
+                            main = Window("^Document eSort v");
+                            Xdo("windowminimize --sync " + main);
+                        }
+                        else if (line.StartsWith("<invoke name=\"OnWindowMinimized\""))
+                        {
+                            minimized = true;
+                            Xdo("windowactivate " + main);
+                        }
+                        return minimized && line.StartsWith("<invoke name=\"OnWindowRestored\"");
+                    });
+                    Assert.Single(JobRun.Calls(output, "OnWindowMinimized"));
+                }
+                finally
+                {
+                    if (!wm.HasExited) wm.Kill();
+                    wm.WaitForExit();
+                }
             }
         }
     }
