@@ -21,7 +21,10 @@ namespace OBIR.Tests.ClientCommands
                     Thread.Sleep(200);
                     window = Find(display, XDefaultRootWindow(display), title);
                 }
-                // The key goes where the X focus is: the window under the pointer (no window manager).
+                // The key goes where the X focus is: with the focus on PointerRoot (as with no window
+                // manager; one run by an earlier test may have left it on another window), the window
+                // under the pointer.
+                XSetInputFocus(display, PointerRoot, RevertToPointerRoot, IntPtr.Zero);
                 XWarpPointer(display, IntPtr.Zero, window, 0, 0, 0, 0, 20, 20);
                 Thread.Sleep(500);
                 foreach (char c in text)
@@ -76,5 +79,8 @@ namespace OBIR.Tests.ClientCommands
         [DllImport(X11)] static extern int XWarpPointer(IntPtr display, IntPtr source, IntPtr dest, int x, int y, uint width, uint height, int destX, int destY);
         [DllImport("libXtst.so.6")] static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
         [DllImport(X11)] static extern int XFlush(IntPtr display);
+        [DllImport(X11)] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        const int RevertToPointerRoot = 1;
+        static readonly IntPtr PointerRoot = (IntPtr)1;
     }
 }
