@@ -109,7 +109,8 @@ namespace Intuit.Applications.OBIR.Commands
 				{
 					foreach (Type item in ex.Types)
 					{
-						message = String.Format("{0}\n{1}", message, item.FullName);
+						if (item != null)
+							message = String.Format("{0}\n{1}", message, item.FullName);
 					}
 				}
 				else
