@@ -1,7 +1,8 @@
 #!/bin/sh
 # Stand-in for the Flash Player ActiveX installer. Records the player stand-in
 # (out/AxShockwaveFlashObjects.dll) in Mono's registry where OBIR's FlashInstaller looks:
-# HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Adobe Flash Player ActiveX, VersionMajor.
+# HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Adobe Flash Player ActiveX, VersionMajor
+# (a DWORD, as installers write it).
 # Usage: install-flash.sh                (as the user that runs OBIR; HKLM is /etc/mono/registry)
 #        install-flash.sh --uninstall    (removes the key: OBIR then asks for the player)
 set -e
@@ -16,6 +17,6 @@ fi
 FLASH_KEY="$KEY" FLASH_DIR="$OUT" csharp -e 'using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(System.Environment.GetEnvironmentVariable("FLASH_KEY"))) {
   k.SetValue("DisplayName", "Adobe Flash Player ActiveX (stand-in)");
   k.SetValue("DisplayVersion", "10.0.0.0");
-  k.SetValue("VersionMajor", "10");
+  k.SetValue("VersionMajor", 10, Microsoft.Win32.RegistryValueKind.DWord);
   k.SetValue("InstallLocation", System.Environment.GetEnvironmentVariable("FLASH_DIR")); }'
 echo "Flash player stand-in installed: $OUT/AxShockwaveFlashObjects.dll"

@@ -99,7 +99,7 @@ namespace Intuit.Applications.OBIR
                 else
                 {
                     RK = Registry.LocalMachine.OpenSubKey(rootKey + FlashActiveXKey);
-                    string verString = (string)RK.GetValue(FlashActiveXVerName);
+                    object verString = RK.GetValue(FlashActiveXVerName);
                     short flashPlayerVersion = System.Convert.ToInt16(verString);
                     if (flashPlayerVersion >= FlashVersion)
                         return true;
