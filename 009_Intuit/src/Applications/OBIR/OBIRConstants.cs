@@ -147,17 +147,24 @@ namespace Intuit.Applications.OBIR
         public const string cJobPrefix = "job";
         public const string cJobFileFilter = @"job*.xml";
 
+        private static readonly Random sJobNameRandom = new Random();
+        private static readonly object sJobNameLock = new object();
         /// <summary>
-        /// Seeding from the current millisecond gives only 1000 possible seeds, and names range
-        /// from job0.xml to job99998.xml, so two calls in the same millisecond return the same
-        /// name.
+        /// One shared generator picks names from job0.xml to job99998.xml, skipping names that
+        /// already exist in the job folder.
         /// </summary>
         public static string cNewJobFileName()
         {
-            Random iRandom = new Random(DateTime.Now.Millisecond);
-            int iNum = iRandom.Next(99999);
-            string oNewJobName = cJobPrefix + iNum.ToString() + cJobExtension;
-            oNewJobName = Path.Combine(cJobFilePath(), oNewJobName);
+            string oNewJobName;
+            lock (sJobNameLock)
+            {
+                do
+                {
+                    int iNum = sJobNameRandom.Next(99999);
+                    oNewJobName = cJobPrefix + iNum.ToString() + cJobExtension;
+                    oNewJobName = Path.Combine(cJobFilePath(), oNewJobName);
+                } while (File.Exists(oNewJobName));
+            }
             return oNewJobName;
         }
         public static string cJobFilePath()
