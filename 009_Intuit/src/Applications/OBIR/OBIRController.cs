@@ -118,6 +118,7 @@ namespace Intuit.Applications.OBIR
         /// </summary>
         private OBIRExceptionType OnExecuteFlexCommand(object sender, ExecuteFlexCommandEventArgs e)
         {
+            _LastKnownException = OBIRExceptionType.None;
             try
             {
                 if (Commands.OBIRCommandFactory.CommandExists(e.Command))
@@ -197,9 +198,8 @@ namespace Intuit.Applications.OBIR
                 _LastKnownException = ExceptionResolver.ResolveException(ex);
             }
 
-            // Returns _LastKnownException. Nothing in this class resets it to None, so after a
-            // successful switch command the caller gets whatever value an earlier failure left
-            // behind.
+            // Returns _LastKnownException, which is reset to None at the start of each command,
+            // so the caller sees only a failure raised by this command.
             return _LastKnownException;
         }
 
@@ -301,6 +301,7 @@ namespace Intuit.Applications.OBIR
             if (dict == null)
             {
                 ExceptionResolver.ResolveException(new InvalidOperationException("Missing IOBIRApplication"));
+                return new string[0];
             }
 
             // Several plugins can share a product year. Only the first occurrence is kept, in
@@ -429,6 +430,8 @@ namespace Intuit.Applications.OBIR
         private void ExecuteSetDefaultDownloadFolders()
         {
             Dictionary<string, PluginManager.PluginInfo> appList = PluginManager.OBIRPluginManager.Instance.GetPluginInformation(typeof(IOBIRApplication));
+            if (appList == null)
+                return;
 
             foreach (PluginManager.PluginInfo pluginInfo in appList.Values)
             {
