@@ -239,6 +239,8 @@ namespace Intuit.Applications.OBIR.API
                     while (size < webResponse.ContentLength)
                     {
                         buffread = stream.Read(buffer, offset, remaining);
+                        if (buffread == 0)
+                            throw new WebException("Connection closed before the whole config file was received.");
                         offset += buffread;
                         size += buffread;
                         remaining -= buffread;
@@ -290,7 +292,18 @@ namespace Intuit.Applications.OBIR.API
                 string uri = ExecuteGenerateConfigURL();
                 // A returned path is a temporary file that LoadConfiguration deletes once it is
                 // parsed.
-                savePath = ExecuteCheckHostedConfigFile(uri);
+                try
+                {
+                    savePath = ExecuteCheckHostedConfigFile(uri);
+                }
+                catch (OBIRException ex)
+                {
+                    WebException webEx = ex.InnerException as WebException;
+                    HttpWebResponse response = webEx == null ? null : webEx.Response as HttpWebResponse;
+                    if (response == null || response.StatusCode != HttpStatusCode.NotFound)
+                        throw;
+                    savePath = string.Empty;
+                }
 
                 // attach..
                 if (!string.IsNullOrEmpty(savePath))
