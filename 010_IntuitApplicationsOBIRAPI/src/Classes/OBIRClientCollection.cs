@@ -65,9 +65,8 @@ namespace Intuit.Applications.OBIR.API.Classes
 
         void ICollection<IClient>.CopyTo(IClient[] array, int arrayIndex)
         {
-            // Only an array whose runtime type is OBIRClient[] converts; any other IClient[]
-            // becomes null before List.CopyTo.
-            this.CopyTo(array as OBIRClient[], arrayIndex);
+            // Copies the OBIRClient items, in order, into the IClient array.
+            base.ToArray().CopyTo(array, arrayIndex);
         }
         
         int ICollection<IClient>.Count
