@@ -94,8 +94,8 @@ namespace Intuit.Applications.OBIR.API.Classes
         }
 
         /// <summary>
-        /// Null for a null document. Each entry becomes an OBIRDocument named by the entry name,
-        /// backed by a rewound MemoryStream.
+        /// Null for a null document. Each file entry becomes an OBIRDocument named by the entry
+        /// name, backed by a rewound MemoryStream; folder entries are skipped.
         /// </summary>
         public IDocumentCollection ExtractDocuments(IDocument zippedDocument)
         {
@@ -107,6 +107,7 @@ namespace Intuit.Applications.OBIR.API.Classes
             {
                 foreach (ZipEntry ze in zipFile)
                 {
+                    if (ze.IsDirectory) continue;
                     Stream s = zipFile.GetInputStream(ze);
                     if (s != null)
                     {

@@ -3,6 +3,7 @@ using System.Text;
 using Intuit.Applications.OBIR.API;
 using Intuit.Applications.OBIR.API.Classes;
 using Intuit.Applications.OBIR.API.Interfaces;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace OBIR.Tests.API
@@ -26,6 +27,22 @@ namespace OBIR.Tests.API
             Assert.Equal(2, back.Count);
             Assert.Equal("a.pdf", back[0].FileName);
             Assert.Equal("second", new StreamReader(back[1].Document).ReadToEnd());
+        }
+
+        [Fact]
+        public void ExtractSkipsFolderEntries()
+        {
+            var zipped = new MemoryStream();
+            using (var zip = new ZipOutputStream(zipped) { IsStreamOwner = false })
+            {
+                zip.PutNextEntry(new ZipEntry("scans/"));
+                zip.PutNextEntry(new ZipEntry("scans/w2.pdf"));
+                zip.Write(Encoding.UTF8.GetBytes("wages"), 0, 5);
+            }
+            zipped.Seek(0, SeekOrigin.Begin);
+
+            IDocument doc = Assert.Single(OBIRZip.Instance.ExtractDocuments(new OBIRDocument("job.zip", zipped)));
+            Assert.Equal("wages", new StreamReader(doc.Document).ReadToEnd());
         }
 
         [Fact]
