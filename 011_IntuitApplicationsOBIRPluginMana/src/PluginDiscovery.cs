@@ -110,9 +110,10 @@ namespace Intuit.Applications.OBIR.PluginManager {
                 foreach (System.Attribute customAttribute in customAttributes) {
                     Type typeToEvaluate = customAttribute.GetType();
 
-                    // Matches by the base type's full name rather than by type identity. If
-                    // several attributes match, the last one wins.
-                    if (typeToEvaluate.BaseType.ToString() == typeof(Intuit.Applications.OBIR.API.OBIRPluginInfoAttribute).BaseType.ToString()) {
+                    // Matches by the base type's full name and requires the attribute to be an
+                    // OBIRPluginInfoAttribute. If several attributes match, the last one wins.
+                    if (typeToEvaluate.BaseType.ToString() == typeof(Intuit.Applications.OBIR.API.OBIRPluginInfoAttribute).BaseType.ToString()
+                        && customAttribute is Intuit.Applications.OBIR.API.OBIRPluginInfoAttribute) {
                         originalPluginInfo = (Intuit.Applications.OBIR.API.OBIRPluginInfoAttribute)customAttribute;
                     }
                 }
