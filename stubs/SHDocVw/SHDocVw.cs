@@ -22,9 +22,20 @@ namespace SHDocVw
         OLECMDEXECOPT_SHOWHELP = 3,
     }
 
+    public enum tagREADYSTATE
+    {
+        READYSTATE_UNINITIALIZED = 0,
+        READYSTATE_LOADING = 1,
+        READYSTATE_LOADED = 2,
+        READYSTATE_INTERACTIVE = 3,
+        READYSTATE_COMPLETE = 4,
+    }
+
     public interface IWebBrowserApp
     {
         bool Visible { get; set; }
+        bool Busy { get; }
+        tagREADYSTATE ReadyState { get; }
         object Document { get; }
         void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers);
     }
@@ -39,6 +50,11 @@ namespace SHDocVw
         private HostedDocument document;
 
         public bool Visible { get; set; }
+
+        // Navigation here loads at once, so the browser is never busy and a loaded page is complete.
+        public bool Busy => false;
+
+        public tagREADYSTATE ReadyState => document == null ? tagREADYSTATE.READYSTATE_UNINITIALIZED : tagREADYSTATE.READYSTATE_COMPLETE;
 
         public object Document => document;
 

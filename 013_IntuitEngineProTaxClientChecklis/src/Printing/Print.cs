@@ -180,6 +180,11 @@ namespace Intuit.Engine.ProTaxClientChecklist.Printing
                 // Loads a blank page first so a document object exists for the HTML to be written
                 // into.
                 ie.Navigate("about:blank", ref o, ref o, ref o, ref o);
+                while (ie.Busy || ie.ReadyState != tagREADYSTATE.READYSTATE_COMPLETE)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
                 #endregion
             }
             catch (System.Exception e)
@@ -192,8 +197,8 @@ namespace Intuit.Engine.ProTaxClientChecklist.Printing
             try
             {
                 #region Cast from IE => IHTMLDocument2 DOM Object (single, list, doc, body)
-                // Document can be null if navigation has not finished yet; the write below would
-                // then fail and be reported as step 4.
+                // Document is read only after navigation has finished, so it is ready for the
+                // write below.
                 doc = ie.Document as IHTMLDocument2;
                 #endregion
             }
