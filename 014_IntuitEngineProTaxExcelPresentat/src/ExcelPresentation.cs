@@ -179,29 +179,34 @@ namespace Intuit.Engine.ProTaxExcelPresentation
 
             int restoreWin = GetWindowLong(parent, GWL_STYLE);
             SetWindowPos(parent, 0, 0, 0, 0, 0, (SWP_NOOWNERZORDER | SWP_FRAMECHANGED | SWP_NOACTIVATE | SWP_NOZORDER | SWP_NOMOVE | SWP_NOSIZE));
-            // The style is ANDed with WS_DISABLED, so every style bit except WS_DISABLED is
-            // cleared on the parent window while the print runs; restoreWin holds the full
-            // original style and is written back after printing.
-            SetWindowLong(parent, GWL_STYLE, restoreWin & WS_DISABLED);
-            // Prints one copy to sPrinterName; when bPreview is true Excel shows its print preview
-            // first, which is why Visible was set to bPreview just above.
-            oExcelBook._PrintOut(Type.Missing, Type.Missing, 1, bPreview,
-                          sPrinterName, false, false);
-
-            objExcel.Visible = false;
-            // Restores the parent's original style; this must follow the print call, or the parent
-            // window keeps only the WS_DISABLED bit.
-            SetWindowLong(parent, GWL_STYLE, restoreWin);
-            SetForegroundWindow(parent);
-            // SWP_FRAMECHANGED makes Windows re-read the restored style and redraw the frame;
-            // NOMOVE and NOSIZE keep the window's position and size.
-            SetWindowPos(parent, 0, 0, 0, 0, 0, (SWP_FRAMECHANGED | SWP_NOMOVE | SWP_NOSIZE));
-            // Pumps pending messages so the parent repaints and takes focus before the workbook is
-            // closed and Excel is shut down.
-            System.Windows.Forms.Application.DoEvents();
-            oExcelBook.Close(false, Type.Missing, Type.Missing);
-            oExcelBook = null;
-            killExcel(objExcel, pid);
+            // The style is ORed with WS_DISABLED, so the parent window is disabled while the
+            // print runs; restoreWin holds the full original style and is written back after
+            // printing.
+            SetWindowLong(parent, GWL_STYLE, restoreWin | WS_DISABLED);
+            try
+            {
+                // Prints one copy to sPrinterName; when bPreview is true Excel shows its print preview
+                // first, which is why Visible was set to bPreview just above.
+                oExcelBook._PrintOut(Type.Missing, Type.Missing, 1, bPreview,
+                              sPrinterName, false, false);
+            }
+            finally
+            {
+                objExcel.Visible = false;
+                // Restores the parent's original style; this must follow the print call, or the parent
+                // window stays disabled.
+                SetWindowLong(parent, GWL_STYLE, restoreWin);
+                SetForegroundWindow(parent);
+                // SWP_FRAMECHANGED makes Windows re-read the restored style and redraw the frame;
+                // NOMOVE and NOSIZE keep the window's position and size.
+                SetWindowPos(parent, 0, 0, 0, 0, 0, (SWP_FRAMECHANGED | SWP_NOMOVE | SWP_NOSIZE));
+                // Pumps pending messages so the parent repaints and takes focus before the workbook is
+                // closed and Excel is shut down.
+                System.Windows.Forms.Application.DoEvents();
+                oExcelBook.Close(false, Type.Missing, Type.Missing);
+                oExcelBook = null;
+                killExcel(objExcel, pid);
+            }
         }
 
         private void ExportToExcel(Excel.Application oXL, Excel.Workbook oWB)
