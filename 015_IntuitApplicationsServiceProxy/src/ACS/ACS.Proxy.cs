@@ -510,7 +510,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
             {
                 using (Stream documentStream = myWebClient.OpenRead(downloadServiceUrl))
                 {
-                    documentStream.ReadTimeout = ServiceProxyFactory.Settings.DownloadTimeout;
+                    documentStream.ReadTimeout = ServiceProxyFactory.Settings.DownloadTimeout * 1000;
                     byte[] inLine = new byte[ServiceProxyFactory.Settings.ACSTransferBufferSize];
                     int nLen = 0;
                     do
