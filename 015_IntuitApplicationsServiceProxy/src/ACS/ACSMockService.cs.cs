@@ -156,12 +156,12 @@ namespace Intuit.Applications.ServiceProxy.ACS
             retVal = retVal && (validateSession1.arg0.IAMAuthId == _Session.IAMAuthId);
             retVal = retVal && (validateSession1.arg0.IAMRealmId == _Session.IAMRealmId);
             retVal = retVal && (validateSession1.arg0.IAMTicket == _Session.IAMTicket);
-            // DateTime is a value type and AddMinutes returns a new value, so expires stays equal
-            // to the issued time.
+            // DateTime is a value type and AddMinutes returns a new value, so the result is
+            // assigned back to expires.
             DateTime expires = validateSession1.arg0.issued;
-            expires.AddMinutes(ServiceProxyFactory.Settings.ACSSessionDuration);
-            // This result is true only when that time is earlier than the current UTC time.
-            retVal = retVal && (expires < DateTime.Now.ToUniversalTime());
+            expires = expires.AddMinutes(ServiceProxyFactory.Settings.ACSSessionDuration);
+            // This result is true only when that time is later than the current UTC time.
+            retVal = retVal && (expires > DateTime.Now.ToUniversalTime());
 
             validateSessionResponse response = new validateSessionResponse();
             response.@return = retVal;
