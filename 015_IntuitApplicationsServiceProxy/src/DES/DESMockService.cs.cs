@@ -229,11 +229,11 @@ namespace Intuit.Applications.ServiceProxy.DES
             {
                 response.message = "InviteUsers.arg1 is null.";               
             }
-            else if(inviteUsers1.arg1.firmName.Length == 0
-                || inviteUsers1.arg1.fromEmail.Length == 0
-                || inviteUsers1.arg1.replyToEmail.Length == 0
-                || inviteUsers1.arg1.subject.Length == 0
-                || inviteUsers1.arg1.template.Length == 0)
+            else if(string.IsNullOrEmpty(inviteUsers1.arg1.firmName)
+                || string.IsNullOrEmpty(inviteUsers1.arg1.fromEmail)
+                || string.IsNullOrEmpty(inviteUsers1.arg1.replyToEmail)
+                || string.IsNullOrEmpty(inviteUsers1.arg1.subject)
+                || string.IsNullOrEmpty(inviteUsers1.arg1.template))
                 
             {
                 response.message = string.Format("A parameter is empty: FirmName[{0}] FromEmail [{1}] ReplyToEmail [{2}] EmailSubject [{3}] EmailTemplate [{4}].",
