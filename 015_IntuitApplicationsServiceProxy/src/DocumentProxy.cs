@@ -76,6 +76,7 @@ namespace Intuit.Applications.ServiceProxy
 
                 // Rewound so the next reader starts at the first byte.
                 this.Data.Seek(0, SeekOrigin.Begin);//set back to beginning
+                this.Size = this.Data.Length;
             }
         }
         #endregion
