@@ -960,7 +960,6 @@ namespace Intuit.Applications.OBIR
                     Screen newScreen;
                     if ( IsScreenToTheLeftOf(screenRect, out newScreen) )
                     {
-                        // Defect #13241
                         // I had an issue where the window was too big to fit over
                         // two screens.  If it is within a certain range then let 
                         // the window scoot over and stay within the new screen.  If 

@@ -151,7 +151,7 @@ namespace Intuit.Applications.OBIR.Commands
                 }
             }
             
-            // PPIN64094 - add detailedResult value 
+            // add detailedResult value
             getJobStatuses2 jobRequest = new getJobStatuses2();
             jobRequest.arg0 = AuthenticationFactory.ACSSessionContext;
             jobRequest.arg1 = AuthenticationFactory.FirmCredentials.firmId;

@@ -463,7 +463,7 @@ namespace Intuit.Applications.OBIR.Commands
 
             submitDocumentMetaData submitDocMetaData = this.ExecuteCreateSubmitDocMetaData();
 
-            // PPIN42554 - hook up so we can tell if an error occurs
+            // hook up so we can tell if an error occurs
             Service.submitDocumentMetaDataAsync(submitDocMetaData, xmlJobData);
             // The view is told the job is pending as soon as the request starts, before any
             // upload.
