@@ -75,13 +75,13 @@ namespace Intuit.Applications.ServiceProxy
             InputDocuments.Clear();
             if (jobVO.inputDocs != null)
             {
-                foreach (desInputDocVO outputDoc in jobVO.inputDocs)
+                foreach (desInputDocVO inputDoc in jobVO.inputDocs)
                 {
                     IDocumentProxy docProxy = new DocumentProxy();
-                    docProxy.DocumentId = outputDoc.entityId != null ? outputDoc.entityId : string.Empty;
-                    docProxy.FileName = outputDoc.name != null ? outputDoc.name : string.Empty;
-                    docProxy.Size = outputDoc.docSize;
-                    docProxy.MimeType = outputDoc.mimeType != null ? outputDoc.mimeType : string.Empty;
+                    docProxy.DocumentId = inputDoc.entityId != null ? inputDoc.entityId : string.Empty;
+                    docProxy.FileName = inputDoc.name != null ? inputDoc.name : string.Empty;
+                    docProxy.Size = inputDoc.docSize;
+                    docProxy.MimeType = inputDoc.mimeType != null ? inputDoc.mimeType : string.Empty;
                     InputDocuments.Add(docProxy);
                 }
             }

@@ -261,10 +261,9 @@ namespace Intuit.Applications.ServiceProxy.ACS
             ((clientProxy as ClientProxy)).CopyTo(client);
             request.arg1 = client;
             addUpdateClientResponse response = _Service.AddUpdateClient(request);
-            ClientProxy response2 = new ClientProxy();
-            response2.CopyFrom(response.@return);
-            IClientProxy client2 = response2;
-            return client2;
+            ClientProxy updatedClient = new ClientProxy();
+            updatedClient.CopyFrom(response.@return);
+            return updatedClient;
         }
 
         /// <summary>
@@ -290,10 +289,9 @@ namespace Intuit.Applications.ServiceProxy.ACS
             }
 
             addUpdateDocumentResponse response = _Service.AddUpdateDocument(request);
-            DocumentProxy response2 = new DocumentProxy();
-            response2.CopyFrom(response.@return);
-            IDocumentProxy response3 = response2;
-            return response3;
+            DocumentProxy updatedDocument = new DocumentProxy();
+            updatedDocument.CopyFrom(response.@return);
+            return updatedDocument;
         }
 
         /// <summary>
@@ -307,10 +305,9 @@ namespace Intuit.Applications.ServiceProxy.ACS
             request.arg0 = SessionContext;
             request.arg1 = documentId;
             getDocumentByDocumentIdResponse response = _Service.GetDocumentByDocumentId(request);
-            DocumentProxy response2 = new DocumentProxy();
-            response2.CopyFrom(response.@return);
-            IDocumentProxy document = response2;
-            return document;
+            DocumentProxy documentProxy = new DocumentProxy();
+            documentProxy.CopyFrom(response.@return);
+            return documentProxy;
         }
 
         /// <summary>

@@ -143,7 +143,7 @@ namespace Intuit.Applications.OBIR
 		/// </summary>
 		private void ExecuteCenterButtons()
 		{
-			int iWidth = 0;
+			int iVisibleCount = 0;
 			// All widths come from button1, so this relies on the three buttons having the same
 			// width (75 in the designer).
 			Control[] buttons = new Control[3] {button1, button2, button3};
@@ -151,18 +151,18 @@ namespace Intuit.Applications.OBIR
 			{
 				if (buttons[i].Visible)
 				{
-					iWidth++;
+					iVisibleCount++;
 				}
 			}
 
 			// determine starting pixel of centerpoint strip of buttons
-			int iButtonWidths = button1.Width * iWidth + ((iWidth - 1) * 8);
+			int iButtonWidths = button1.Width * iVisibleCount + ((iVisibleCount - 1) * 8);
 			// Two buttons: 75*2 + 8 = 158 px, so the strip starts 79 px left of the form's middle.
 			// The form width is read at the moment of the call.
 			int start = this.Width/2 - iButtonWidths/2;
-			// Only the first iWidth slots are walked, which relies on the visible buttons being a
+			// Only the first iVisibleCount slots are walked, which relies on the visible buttons being a
 			// prefix of button1..button3, as InitButtons always makes them.
-			for (int i = 0; i < iWidth; i++)
+			for (int i = 0; i < iVisibleCount; i++)
 			{
 				if (buttons[i].Visible)
 				{

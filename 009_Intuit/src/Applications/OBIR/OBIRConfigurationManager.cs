@@ -438,10 +438,10 @@ namespace Intuit.Applications.OBIR
 
 			// Cheap checks run first, and the demo check comes last because it creates the DMS COM
 			// server.
-			object work = Registry.GetValue(
+			object dmsExeFile = Registry.GetValue(
 				@"HKEY_CURRENT_USER\Software\Selrirex\DMS", 
 				"Program", null);
-			if (work == null)
+			if (dmsExeFile == null)
 			{
 				return false;
 			}
