@@ -231,9 +231,8 @@ namespace Intuit.Applications.OBIR.PluginManager {
         /// example, "2012.5" comes before "2012", which comes before "2010".
         /// </summary>
         private static int ComparePlugInVersion(PluginInfo x, PluginInfo y) {
-            int result = string.Compare(x.ProductYear, 
-                                        y.ProductYear) * -1;
-            return (result);
+            return string.Compare(x.ProductYear, 
+                                  y.ProductYear) * -1;
         }
 
         /// <summary>

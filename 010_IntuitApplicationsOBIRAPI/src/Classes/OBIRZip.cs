@@ -89,8 +89,7 @@ namespace Intuit.Applications.OBIR.API.Classes
 
             // Rewind so readers of the returned document start at the zip header.
             zipStream.Seek(0, SeekOrigin.Begin);
-            IDocument ret = new ZipDocument(zipFileName, zipStream);
-            return ret;
+            return new ZipDocument(zipFileName, zipStream);
         }
 
         /// <summary>

@@ -393,7 +393,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
 
         private string ConvertDateTime(DateTime dateTime)
         {
-            return (string)((dateTime.ToUniversalTime().Ticks - 621355968000000000) / 10000L).ToString();
+            return ((dateTime.ToUniversalTime().Ticks - 621355968000000000) / 10000L).ToString();
         }
         
         public createFirmSessionWithLacerteIdResponse CreateFirmSessionWithLacerteId(createFirmSessionWithLacerteId createFirmSessionWithLacerteId1) {

@@ -385,8 +385,7 @@ namespace Intuit.Applications.OBIR
             XmlWriter writer = XmlWriter.Create(sb, null);
             XmlSerializer serializer = new XmlSerializer(typeof(Job));
             serializer.Serialize(writer, this);
-            string xml = sb.ToString();
-            return xml;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -397,8 +396,7 @@ namespace Intuit.Applications.OBIR
         {
             if (m.Success)
             {
-                string replaceThis = string.Format("{0}{1}{2}", "<PasswordProtected>", m.Groups[1].Value.ToLower(), "</PasswordProtected>");
-                return replaceThis;
+                return string.Format("{0}{1}{2}", "<PasswordProtected>", m.Groups[1].Value.ToLower(), "</PasswordProtected>");
             }
             return null;
         }

@@ -872,7 +872,7 @@ namespace Intuit.Applications.OBIR
                 {
                     screenDeviceName = String.Empty;
                 }
-                FormWindowState formWinState = (FormWindowState)Convert.ToInt32(frameWinState);
+                FormWindowState formWinState = (FormWindowState)frameWinState;
 
                 Rectangle frameRect = new Rectangle(framePosX, framePosY, frameWidth, frameHeight);
                 Rectangle screenRect;
