@@ -446,7 +446,7 @@ namespace Intuit.Applications.OBIR.API
         {
             get
             {
-                return ResolveTimeoutValue(30, _StartUpConnectivityTimeoutOverride);
+                return ResolveTimeoutValue(cConnectivityTimeoutDef, _StartUpConnectivityTimeoutOverride);
             }
             set
             {

@@ -386,31 +386,31 @@ namespace Intuit.Applications.OBIR
 			FileVersionInfo info = FileVersionInfo.GetVersionInfo(dmsExeFile);
 			// Supported means 6.0.4 or later. 6.0.3 and 5.9 give false, while 6.0.4 and 6.1.0 give
 			// true.
-			if (info.ProductMajorPart > 6)
+			if (info.ProductMajorPart > OBIRConstants.cMinSupportedDMSMajorVersion)
 			{
 				return true;
 			}
-			else if (info.ProductMajorPart < 6)
+			else if (info.ProductMajorPart < OBIRConstants.cMinSupportedDMSMajorVersion)
 			{
 				return false;
 			}
 
 			// major = 6.*.*.*
-			else if (info.ProductMajorPart == 6)
+			else if (info.ProductMajorPart == OBIRConstants.cMinSupportedDMSMajorVersion)
 			{
-				if (info.ProductMinorPart > 0)
+				if (info.ProductMinorPart > OBIRConstants.cMinSupportedDMSMinorVersion)
 				{
 					return true;
 				}
-				else if (info.ProductMinorPart < 0)
+				else if (info.ProductMinorPart < OBIRConstants.cMinSupportedDMSMinorVersion)
 				{
 					return false;
 				}
 
 				// major.minor = 6.0.*.*
-				else if (info.ProductMinorPart == 0)
+				else if (info.ProductMinorPart == OBIRConstants.cMinSupportedDMSMinorVersion)
 				{
-					if (info.ProductBuildPart >= 4)
+					if (info.ProductBuildPart >= OBIRConstants.cMinSupportedDMSBuildVersion)
 					{
 						return true;
 					}
