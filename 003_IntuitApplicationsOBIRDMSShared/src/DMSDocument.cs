@@ -215,8 +215,7 @@ namespace Intuit.Applications.OBIR.DMS.Shared
 				return null;
 			}
 			// The stream wraps the byte array and starts at position 0.
-			MemoryStream ms = new MemoryStream(data);
-			return ms;
+			return new MemoryStream(data);
 		}
 
 		/// <summary>

@@ -193,7 +193,7 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.FileSystem
             }
             try
             {
-                Stream objStreamInount = document.Document;
+                Stream objStreamInput = document.Document;
                 // The returned document names the saved file on disk, not the incoming stream.
                 IDocument returnDocument = new OBIRDocument(System.IO.Path.GetFileName(destinationFolderAndFileName), destinationFolderAndFileName, DocumentProviderType.FileSystem, "2.2.0");
                 document.FileName = document.FileName;
@@ -207,10 +207,10 @@ namespace Intuit.Applications.OBIR.DocumentReceivers.FileSystem
                         {
                             // The buffer is sized to the whole stream, so the first read usually
                             // takes everything; the loop still copies until Read returns 0.
-                            byte[] buffer = new byte[objStreamInount.Length];
+                            byte[] buffer = new byte[objStreamInput.Length];
                             // Disposing the reader also closes the document's stream, so a
                             // document cannot be saved twice.
-                            using (BinaryReader binReader = new BinaryReader(objStreamInount))
+                            using (BinaryReader binReader = new BinaryReader(objStreamInput))
                             {
                                 int size = binReader.Read(buffer, 0, buffer.Length);
                                 while (size != 0)

@@ -51,7 +51,7 @@ namespace Intuit.ProSeries.ProSeriesOBIR
                     IClient client = null;
                     // The loop starts with kFirstRecord and continues with kNextRecord until a
                     // call stops returning kTRUE. An empty database adds nothing.
-                    for (bool bIsSuccess = DataAccess.DB_GetNextRecord((int)Const.kFirstRecord) == Const.kTRUE; bIsSuccess; bIsSuccess = DataAccess.DB_GetNextRecord((int)Const.kNextRecord) == Const.kTRUE)
+                    for (bool bIsSuccess = DataAccess.DB_GetNextRecord(Const.kFirstRecord) == Const.kTRUE; bIsSuccess; bIsSuccess = DataAccess.DB_GetNextRecord(Const.kNextRecord) == Const.kTRUE)
                     {
                         // A new object is made for each record, so every entry added to the
                         // collection is distinct.

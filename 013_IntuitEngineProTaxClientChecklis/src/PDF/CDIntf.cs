@@ -46,7 +46,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.PDF
         private static extern Int64 DLL_SetDefaultFileName(UInt32 hPrinter,string zsFileName);
 
         [DllImport("PDFDrvr\\cdintf.dll", EntryPoint = "GetLastErrorMsg")]
-        private static extern void DLL_GetLastErrorMsg(StringBuilder zsFileName, Int32 nzSize);
+        private static extern void DLL_GetLastErrorMsg(StringBuilder zsMessage, Int32 nzSize);
         
         [DllImport("PDFDrvr\\cdintf.dll", EntryPoint = "BatchConvertEx")]
         private static extern Int64 DLL_BatchConvertEx(UInt32 hPrinter, StringBuilder szFileName);
@@ -187,8 +187,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.PDF
         {
             CheckPrinterHandle();
             StringBuilder sb = new StringBuilder(FileName);
-            Int64 zRetval = DLL_BatchConvertEx(PrinterHandle,sb);
-            return(zRetval);
+            return DLL_BatchConvertEx(PrinterHandle,sb);
         }
         
         public void DriverEnd()

@@ -272,7 +272,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
         {
             // Throwing a COMException with HRESULT 1 (S_FALSE) tells the browser the key was not
             // handled, so default processing runs. Returning normally swallows the key.
-            if (lpMsg.message != 256) // WM_KEYDOWN
+            if (lpMsg.message != Windows.NativeConstants.WM_KEYDOWN)
             {
                 throw new System.Runtime.InteropServices.COMException("", 1);
             }

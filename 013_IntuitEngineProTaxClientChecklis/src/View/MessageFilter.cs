@@ -14,7 +14,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
     {
         int msg = m.Msg;
 
-        if (msg == (int)Windows.NativeConstants.WM_KEYDOWN && 
+        if (msg == Windows.NativeConstants.WM_KEYDOWN && 
             m.WParam.ToInt32() == (int)System.Windows.Forms.Keys.F1)
         {
             PreviewCustomizeForm.doHelp();

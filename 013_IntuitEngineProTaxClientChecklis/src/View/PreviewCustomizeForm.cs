@@ -607,9 +607,9 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
                 }
                 else
                 {
-                    string phone_number = getClientData(@"/ProTaxExport/client_info/tin_ssn", "Taxpayer SSN Code needs to be set in order to send E-Mail.");
-                    phone_number = Regex.Replace(phone_number, @".*(\d{4})", "$1");
-                    if (phone_number.Length != 4 || Regex.Match(phone_number, @"\d\d\d\d") == null) throw new Exception("A valid 9 digit Taxpayer SSN Code required in order to send E-Mail.") ;
+                    string ssn_last4 = getClientData(@"/ProTaxExport/client_info/tin_ssn", "Taxpayer SSN Code needs to be set in order to send E-Mail.");
+                    ssn_last4 = Regex.Replace(ssn_last4, @".*(\d{4})", "$1");
+                    if (ssn_last4.Length != 4 || Regex.Match(ssn_last4, @"\d\d\d\d") == null) throw new Exception("A valid 9 digit Taxpayer SSN Code required in order to send E-Mail.") ;
 
                     string city_or_zip = getClientData(@"/ProTaxExport/client_info/zipcode", string.Empty) ;
                     if (city_or_zip == string.Empty)
@@ -623,7 +623,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
                         city_or_zip = Regex.Replace(city_or_zip, @"(.{5}).*", "$1");
                     }
                     if (city_or_zip.Length < 3) throw new Exception("Valid 5 digit zip code, or a city name longer than 2 characters is required in order to send E-Mail.") ;                 
-                    pass =  city_or_zip + phone_number ;
+                    pass =  city_or_zip + ssn_last4 ;
                 }
                 mCheckList.PDFService.PasswordProtectPDF(mCheckList.EmailService.PDFPath, pass);
 
@@ -641,10 +641,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
 
         private string getLiveHtml()
         {   
-            string innerhtml;
-            BrowserHtmlWriter myClass = new BrowserHtmlWriter() ;
-            innerhtml = myClass.getLiveHtml(AxWebBrowser) ;
-            return innerhtml ;
+            return new BrowserHtmlWriter().getLiveHtml(AxWebBrowser) ;
         }
 
 		private void btnSave_Click_1(object sender, System.EventArgs e)
@@ -714,7 +711,7 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
             {
                 document.getElementById("divExplanations").innerHTML = dlg.html ;                 
                 IHTMLDocument3 indocument = (IHTMLDocument3) dlg.AxWebBrowser.Document ; 
-                IHTMLElementCollection textareas = (IHTMLElementCollection) indocument.getElementsByTagName("TEXTAREA") ; 
+                IHTMLElementCollection textareas = indocument.getElementsByTagName("TEXTAREA") ; 
                 foreach (IHTMLElement textarea in textareas)
                 {
                     string id = textarea.id.Substring(3);

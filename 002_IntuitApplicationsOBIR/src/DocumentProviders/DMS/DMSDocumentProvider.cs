@@ -134,8 +134,7 @@ namespace Intuit.Applications.OBIR.DocumentProviders.DMS
                 // into a general error event, so the password error type is not kept.
                 if (folder.IsPasswordProtected && !folder.UnlockEx(clientPassword))
                 {
-                    OBIRClientListProviderException obirPassEx = new OBIRClientListProviderException(OBIRExceptionType.DMSInvalidClientPassword, "DMSDocumentProvider", "2.2.0");
-                    throw obirPassEx;
+                    throw new OBIRClientListProviderException(OBIRExceptionType.DMSInvalidClientPassword, "DMSDocumentProvider", "2.2.0");
                 }
 
                 // The last argument is passed as false. Only folders of this client are searched,
