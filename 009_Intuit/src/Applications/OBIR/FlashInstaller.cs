@@ -99,8 +99,8 @@ namespace Intuit.Applications.OBIR
                 else
                 {
                     RK = Registry.LocalMachine.OpenSubKey(rootKey + FlashActiveXKey);
-                    object verString = RK.GetValue(FlashActiveXVerName);
-                    short flashPlayerVersion = System.Convert.ToInt16(verString);
+                    object verValue = RK.GetValue(FlashActiveXVerName);
+                    short flashPlayerVersion = System.Convert.ToInt16(verValue);
                     if (flashPlayerVersion >= FlashVersion)
                         return true;
                 }
