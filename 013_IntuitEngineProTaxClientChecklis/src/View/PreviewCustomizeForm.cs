@@ -628,6 +628,16 @@ namespace Intuit.Engine.ProTaxClientChecklist.View
                 mCheckList.PDFService.PasswordProtectPDF(mCheckList.EmailService.PDFPath, pass);
 
             }
+            catch
+            {
+                // Destroy the moved copy as well: it is not password protected yet
+                try
+                {
+                    File.Delete(mCheckList.EmailService.PDFPath);
+                }
+                catch (Exception ) {}
+                throw;
+            }
             finally
             {
                 // Destroy the (unencrypted) PDF file

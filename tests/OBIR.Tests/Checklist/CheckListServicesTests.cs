@@ -169,6 +169,7 @@ namespace OBIR.Tests.Checklist
             var e = Assert.Throws<Exception>(() => services.EmailCheckList(Model(Client(email, ssn))));
             Assert.Contains(message, e.Message);
             Assert.Empty(Files("outbox", "*.eml"));
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Pat Doe.pdf")));
         }
 
         [Fact]
