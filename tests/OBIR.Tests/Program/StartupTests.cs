@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace OBIR.Tests.Program
@@ -14,6 +15,7 @@ namespace OBIR.Tests.Program
         const string Authenticate = "ENTER: Intuit.Applications.OBIR.OBIRController:ExecuteAuthenticate";
         const string ValidateCredentials = "ENTER: Intuit.Applications.OBIR.OBIRController:ExecuteValidateCredentials";
         const string MessageBoxShow = "ENTER: System.Windows.Forms.MessageBox:Show";
+        const string OnClosing = "<invoke name=\"OnClosing\" returntype=\"xml\"><arguments></arguments></invoke>";
 
         readonly ProgramRun _run = new ProgramRun(
             ProgramRun.Invoke("OnFlexLoaded"),
@@ -32,7 +34,12 @@ namespace OBIR.Tests.Program
             List<string> output = _run.Run("mono", Trace + " OBIR.exe", null, 120000);
 
             Assert.Contains(output, line => line.Contains(Authenticate));
-            Assert.Contains("<invoke name=\"OnClosing\" returntype=\"xml\"><arguments></arguments></invoke>", output);
+            Assert.Contains(OnClosing, output);
+
+            // Credentials kept from another machine ID: the firm signs up again.
+            string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Intuit", "OBIR", "obir.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "Key=\"MachineID\" Value=\"[^\"]*\"", "Key=\"MachineID\" Value=\"" + Guid.NewGuid() + "\""));
+            Assert.Contains(OnClosing, _run.Run("mono", "OBIR.exe", null, 120000));
         }
 
         [Fact]

@@ -364,11 +364,10 @@ namespace Intuit.Applications.OBIR
                 _FirmCredentials = creds;
 
                 // if local firmCredentials doesn't validate then don't use the credentials
-                // we have
+                // we have: the firm signs up again
                 if (!ValidateFirmCredentialsKey())
                 {
-                    throw new OBIRException(OBIRExceptionType.OBIRInternalError,
-                        "FirmCredentitials key mismatch (locally).");
+                    _FirmCredentials = null;
                 }
             }
         }
