@@ -155,7 +155,8 @@ namespace Intuit.Applications.OBIR
             catch (Exception ex)
             {
                 // Any exception that escapes a step closes the splash screen, is reported, and
-                // ends the message loop; m_Initialized is still false, so false is returned.
+                // ends the message loop; false is returned.
+                m_Initialized = false;
                 StartupStatus.Close();
                 ExceptionResolver.ResolveException(ex);
                 this.ExitThread();
@@ -543,10 +544,10 @@ namespace Intuit.Applications.OBIR
             m_Controller.AuthenticationSuccess += new EventHandler(OnAuthenticationSuccess);
             m_Controller.AuthenticationFailed += new EventHandler<AuthenticationFailedEventArgs>(OnAuthenticationFailed);
 
-            m_Controller.Authenticate();
-            // Set now so Initialize returns true; OnAuthenticationFailed sets it back to false and
-            // exits the loop.
+            // Set before Authenticate so Initialize returns true; OnAuthenticationFailed sets it
+            // back to false and exits the loop, also when it is raised during the call.
             m_Initialized = true;
+            m_Controller.Authenticate();
 
             return true;
         }
