@@ -102,6 +102,7 @@ namespace OBIR.Tests.JobCommands
 
                 Assert.Contains(output, line => line.Contains("ExceptionResolver:ResolveThreadException"));
                 Assert.Empty(JobRun.Calls(output, "OnJobDownloaded"));
+                Assert.Contains("<JobId>99</JobId>", JobRun.Calls(output, "OnJobDownloadFailed").Single());
             }
         }
 

@@ -544,6 +544,9 @@ namespace Intuit.Applications.OBIR.Commands
         {
             if (e.Error != null)
             {
+                // The view is told, as it is of the other download failures; the thread exception
+                // handler reports the error.
+                View.JobDownloadFailed(new Job { JobId = (string)Arguments[0] }.asXml());
                 throw new OBIRException(OBIRExceptionType.OBIRWebServiceError, e.Error);
             }
 
