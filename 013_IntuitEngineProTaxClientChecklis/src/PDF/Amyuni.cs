@@ -169,9 +169,9 @@ namespace Intuit.Engine.ProTaxClientChecklist.PDF
                 // 1 + 2 = 3 sets both flags: write to DefaultFileName without asking the user.
                 cdi.FileNameOptions = NoPrompt + UseFileName;
                 cdi.DefaultFileName = pdfFile;
-                if (sHTML.Length > 0)
+                if (sHTML.Length > 0 && cdi.BatchConvert(filePath) == 0)
                 {
-                    cdi.BatchConvert(filePath);
+                    throw new Exception("Could not convert to PDF: " + cdi.GetLastErrorMsg());
                 }
 
                 File.Delete(filePath);
