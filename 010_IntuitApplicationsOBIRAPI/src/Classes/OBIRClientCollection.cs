@@ -6,8 +6,8 @@ using Intuit.Applications.OBIR.API.Interfaces;
 namespace Intuit.Applications.OBIR.API.Classes
 {
     /// <summary>
-    /// A List&lt;OBIRClient&gt; that also serves as IList&lt;IClient&gt;. The explicit members
-    /// convert with as, so an IClient of any other type reaches the list as null.
+    /// A List&lt;OBIRClient&gt; that also serves as IList&lt;IClient&gt;. An IClient of any other
+    /// type is stored as an OBIRClient copy of its values.
     /// </summary>
     [Serializable()]
     [XmlRoot()]
@@ -24,7 +24,7 @@ namespace Intuit.Applications.OBIR.API.Classes
 
         void IList<IClient>.Insert(int index, IClient item)
         {
-            base.Insert(index, item as OBIRClient);
+            base.Insert(index, AsOBIRClient(item));
         }
 
         void IList<IClient>.RemoveAt(int index)
@@ -40,7 +40,7 @@ namespace Intuit.Applications.OBIR.API.Classes
             }
             set
             {
-                base[index] = value as OBIRClient;
+                base[index] = AsOBIRClient(value);
             }
         }
 
@@ -50,7 +50,12 @@ namespace Intuit.Applications.OBIR.API.Classes
 
         void ICollection<IClient>.Add(IClient item)
         {
-            base.Add(item as OBIRClient);
+            base.Add(AsOBIRClient(item));
+        }
+
+        private static OBIRClient AsOBIRClient(IClient item)
+        {
+            return (item == null || item is OBIRClient) ? (OBIRClient)item : new OBIRClient(item);
         }
 
         void ICollection<IClient>.Clear()
