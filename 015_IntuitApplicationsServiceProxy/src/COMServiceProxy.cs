@@ -84,66 +84,88 @@ namespace Intuit.Applications.ServiceProxy
 
         bool ICOMServiceProxy.Available()
         {
-            return this.m_SP.Available();
+            try { return this.m_SP.Available(); }
+            catch (Exception ex) { HandleException(ex); }
+            return false;
         }
 
         void ICOMServiceProxy.Authenticate(ICOMLicenseProxy licenseProxy)
         {
             // The native interface is unwrapped from the COM license wrapper before it is passed
             // to the native proxy, so licenseProxy must not be null.
-            this.m_SP.Authenticate(licenseProxy.getNativeInterface);
+            try { this.m_SP.Authenticate(licenseProxy.getNativeInterface); }
+            catch (Exception ex) { HandleException(ex); }
         }
 
         ICOMEntitlementProxy ICOMServiceProxy.GetEntitlementById(string entitlementId)
         {
             // Every result is wrapped in a new COM object on each call, so callers never get the
             // same wrapper instance back twice.
-            return new COMEntitlementProxy(this.m_SP.GetEntitlementById(entitlementId));
+            try { return new COMEntitlementProxy(this.m_SP.GetEntitlementById(entitlementId)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMEntitlementProxy ICOMServiceProxy.GetEntitlementByOffering(string offeringCode)
         {
-            return new COMEntitlementProxy(this.m_SP.GetEntitlementByOffering(offeringCode));
+            try { return new COMEntitlementProxy(this.m_SP.GetEntitlementByOffering(offeringCode)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         bool ICOMServiceProxy.ClientExists(string SSN)
         {
-            return this.m_SP.ClientExists(SSN);
+            try { return this.m_SP.ClientExists(SSN); }
+            catch (Exception ex) { HandleException(ex); }
+            return false;
         }
 
         ICOMClientProxy ICOMServiceProxy.GetExistingClientBySSN(string SSN)
         {
-            return new COMClientProxy(this.m_SP.GetExistingClientBySSN(SSN));
+            try { return new COMClientProxy(this.m_SP.GetExistingClientBySSN(SSN)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMClientProxy ICOMServiceProxy.AddUpdateClient(ICOMClientProxy clientProxy)
         {
-            return new COMClientProxy(this.m_SP.AddUpdateClient(clientProxy.getNativeInterface));
+            try { return new COMClientProxy(this.m_SP.AddUpdateClient(clientProxy.getNativeInterface)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMDocumentProxy ICOMServiceProxy.UploadDocument(string clientId, ICOMDocumentProxy docProxy)
         {
-            return new COMDocumentProxy(this.m_SP.UploadDocument(clientId, docProxy.getNativeInterface));
+            try { return new COMDocumentProxy(this.m_SP.UploadDocument(clientId, docProxy.getNativeInterface)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMDocumentProxy ICOMServiceProxy.DownloadDocument(string documentId)
         {
-            return new COMDocumentProxy(this.m_SP.DownloadDocument(documentId));
+            try { return new COMDocumentProxy(this.m_SP.DownloadDocument(documentId)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMJobProxy ICOMServiceProxy.SubmitJob(ICOMJobProxy jobProxy)
         {
-            return new COMJobProxy(this.m_SP.SubmitJob(jobProxy.getNativeInterface));
+            try { return new COMJobProxy(this.m_SP.SubmitJob(jobProxy.getNativeInterface)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMJobProxy ICOMServiceProxy.DownloadJob(string jobId)
         {
-            return new COMJobProxy(this.m_SP.DownloadJob(jobId));
+            try { return new COMJobProxy(this.m_SP.DownloadJob(jobId)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         void ICOMServiceProxy.MarkJobDownloaded(string jobId)
         {
-            this.m_SP.MarkJobDownloaded(jobId);
+            try { this.m_SP.MarkJobDownloaded(jobId); }
+            catch (Exception ex) { HandleException(ex); }
         }
 
         /// <summary>
@@ -152,12 +174,15 @@ namespace Intuit.Applications.ServiceProxy
         /// </summary>
         void ICOMServiceProxy.MarkJobDownloaded(IList<string> jobIds)
         {
-            this.m_SP.MarkJobDownloaded(jobIds);
+            try { this.m_SP.MarkJobDownloaded(jobIds); }
+            catch (Exception ex) { HandleException(ex); }
         }
 
         ICOMJobProxy ICOMServiceProxy.GetJobStatus(string jobId)
         {
-            return new COMJobProxy(this.m_SP.GetJobStatus(jobId));
+            try { return new COMJobProxy(this.m_SP.GetJobStatus(jobId)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         /// <summary>
@@ -165,12 +190,16 @@ namespace Intuit.Applications.ServiceProxy
         /// </summary>
         COM.ICOMJobListProxy ICOMServiceProxy.GetJobStatuses(ICOMStatusQueryProxy statusQuery)
         {
-            return new COM.COMJobListProxy(this.m_SP.GetJobStatuses(statusQuery.getNativeInterface));
+            try { return new COM.COMJobListProxy(this.m_SP.GetJobStatuses(statusQuery.getNativeInterface)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
 
         ICOMInviteUsersResponseProxy ICOMServiceProxy.InviteUsers(ICOMInviteProxy inviteProxy)
         {
-            return new COMInviteUsersResponseProxy(this.m_SP.InviteUsers(inviteProxy.getNativeInterface));
+            try { return new COMInviteUsersResponseProxy(this.m_SP.InviteUsers(inviteProxy.getNativeInterface)); }
+            catch (Exception ex) { HandleException(ex); }
+            return null;
         }
         #endregion
         #region Attributes

@@ -117,6 +117,12 @@ namespace OBIR.Tests.ServiceProxy
             ICOMClientProxy found = proxy.GetExistingClientBySSN(ssn);
             Assert.Equal(added.ClientId, found.ClientId);
             Assert.Equal("Springfield", found.Person.getAddress(0).City);
+
+            // A failed call goes to the COM caller's ServiceException handler.
+            UnhandledExceptionEventArgs reported = null;
+            proxy.ServiceException = (sender, e) => reported = e;
+            Assert.Null(proxy.DownloadDocument("no-such-document"));
+            Assert.IsAssignableFrom<ServiceProxyException>(reported.ExceptionObject);
         }
 
         [Fact]
