@@ -76,10 +76,9 @@ namespace Intuit.Applications.OBIR.PluginManager {
         }
 
         /// <summary>
-        /// Returns the plugin with the higher DLLVersion, comparing Major, Minor, Revision, then
-        /// Build, the same order the key uses. For example, Build 5 Revision 2 against Build 3
-        /// Revision 9 picks the second, because Revision is compared first. On a tie the left one,
-        /// found earlier, is kept. Either argument may be null.
+        /// Returns the plugin with the higher DLLVersion, comparing Major, Minor, Build, then
+        /// Revision. For example, Build 5 Revision 2 against Build 3 Revision 9 picks the first.
+        /// On a tie the left one, found earlier, is kept. Either argument may be null.
         /// </summary>
         private PluginInfo ExecuteSelectHighVersionPlugin(PluginInfo leftPluginInfo, PluginInfo rightPluginInfo) {
             if (leftPluginInfo == null) {
@@ -108,17 +107,17 @@ namespace Intuit.Applications.OBIR.PluginManager {
                 return (rightPluginInfo);
             }
 
-            if (leftPluginInfo.DLLVersion.Revision > rightPluginInfo.DLLVersion.Revision) {
-                return (leftPluginInfo);
-            }
-            else if (leftPluginInfo.DLLVersion.Revision < rightPluginInfo.DLLVersion.Revision) {
-                return (rightPluginInfo);
-            }
-
             if (leftPluginInfo.DLLVersion.Build > rightPluginInfo.DLLVersion.Build) {
                 return (leftPluginInfo);
             }
             else if (leftPluginInfo.DLLVersion.Build < rightPluginInfo.DLLVersion.Build) {
+                return (rightPluginInfo);
+            }
+
+            if (leftPluginInfo.DLLVersion.Revision > rightPluginInfo.DLLVersion.Revision) {
+                return (leftPluginInfo);
+            }
+            else if (leftPluginInfo.DLLVersion.Revision < rightPluginInfo.DLLVersion.Revision) {
                 return (rightPluginInfo);
             }
 

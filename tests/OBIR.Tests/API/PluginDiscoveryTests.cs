@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.IO;
+using System.Linq;
 using Intuit.Applications.OBIR.API.Interfaces;
 using Intuit.Applications.OBIR.PluginManager;
 using Microsoft.CSharp;
@@ -37,10 +38,15 @@ namespace TestPlugins {
             Directory.CreateDirectory(folder);
             string api = typeof(IOBIRPlugin).Assembly.Location;
             File.Copy(api, Path.Combine(folder, Path.GetFileName(api)));
-            var options = new CompilerParameters(new[] { "System.dll", api }, Path.Combine(folder, "TestPlugins.dll"));
-            CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options, Source);
-            Assert.False(results.Errors.HasErrors, results.Errors.Count > 0 ? results.Errors[0].ToString() : "");
+            Compile(folder, "TestPlugins.dll", Source, api);
             return folder;
+        }
+
+        static void Compile(string folder, string dll, string source, params string[] references)
+        {
+            var options = new CompilerParameters(new[] { "System.dll" }.Concat(references).ToArray(), Path.Combine(folder, dll));
+            CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+            Assert.False(results.Errors.HasErrors, results.Errors.Count > 0 ? results.Errors[0].ToString() : "");
         }
 
         [Fact]
@@ -60,6 +66,20 @@ namespace TestPlugins {
             Assert.Null(manager.CreatePlugin(typeof(IDocumentProviderPlugin), "Old"));
             Assert.Null(manager.CreatePlugin(typeof(IDocumentProviderPlugin), "WrongApi"));
             Assert.Null(manager.CreatePlugin(typeof(IClientProviderPlugin), "Provider"));
+        }
+
+        [Fact]
+        public void OfOneNameTheHighestDllVersionIsCreated()
+        {
+            string folder = BuildPluginFolder();
+            foreach (string version in new[] { "1.0.5.2", "1.0.3.9" })
+                Compile(folder, "Versioned" + version + ".dll",
+                    "[assembly: System.Reflection.AssemblyVersion(\"" + version + "\")] namespace V { [Intuit.Applications.OBIR.API.OBIRPluginInfo(\"Versioned\", \"2009\", \"2.2.0\")] " +
+                    "public class P" + version.Replace(".", "") + " : TestPlugins.Base { } }",
+                    typeof(IOBIRPlugin).Assembly.Location, Path.Combine(folder, "TestPlugins.dll"));
+            var manager = new OBIRPluginManager();
+            manager.DiscoverPlugins(folder, null, true);
+            Assert.Equal("P1052", manager.CreatePlugin(typeof(IDocumentProviderPlugin), "Versioned").PluginName);
         }
 
         [Fact]
