@@ -145,9 +145,8 @@ namespace Intuit.Applications.ServiceProxy
             if (null != this._Data)
             {
                 this._Data.Position = 0;
-                // Disposing the reader also closes _Data, so the stream cannot be read again after
-                // this call.
-                using (StreamReader reader = new StreamReader(this._Data))
+                // The reader leaves _Data open, so the content can be read or copied again.
+                using (StreamReader reader = new StreamReader(this._Data, System.Text.Encoding.UTF8, true, 1024, true))
                 {
                     content = reader.ReadToEnd();
                 }

@@ -141,6 +141,7 @@ namespace OBIR.Tests.ServiceProxy
             IDocumentProxy downloaded = proxy.DownloadDocument(uploaded.DocumentId);
             Assert.Equal("return.pdf", downloaded.FileName);
             Assert.Equal("document body", downloaded.GetContentAsString());
+            Assert.Equal("document body", downloaded.GetContentAsString());
 
             doc.Description = null;
             Assert.IsType<ArgumentException>(Assert.Throws<ACSException>(() => proxy.UploadDocument(client.ClientId, doc)).InnerException);
